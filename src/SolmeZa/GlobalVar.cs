@@ -1,17 +1,15 @@
-using SolmeZa.Forms.Pages;
-using SolmeZa.ProcessRun;
-using SolmeZa.VisionFlow;
-using SolmeZa.Tool;
-using SolmeZaCameraDevice.PHM6000;
+using LB_SmartVision.Forms.Pages;
+using LB_SmartVision.ProcessRun;
+using LB_SmartVision.Tool;
+using LB_SmartVisionCameraDevice.PHM6000;
 using LB_VisionProcesses.BarcodeReaders;
 using LB_VisionProcesses.Cameras;
 using LB_VisionProcesses.Communicators;
 using LB_VisionProcesses.Communicators.SiemensS7;
 using System.Collections.Concurrent;
-using System.Windows.Controls.Primitives;
-using SolmeZaCommon;
+using LB_SmartVisionCommon;
 
-namespace SolmeZa
+namespace LB_SmartVision
 {
     /// <summary>
     /// 存放软件所有的全局变量
@@ -31,7 +29,7 @@ namespace SolmeZa
         /// <summary>
         /// 所有串口光源控制参数集合
         /// </summary>
-        public static Dictionary<string, LEDLightSourceControlPage.LEDControlParams> dicSerialPort { get; set; } = new Dictionary<string, LEDLightSourceControlPage.LEDControlParams>();
+        public static Dictionary<string, Forms.Pages.LEDLightSourceControlPage.LEDControlParams> dicSerialPort { get; set; } = new Dictionary<string, Forms.Pages.LEDLightSourceControlPage.LEDControlParams>();
 
         /// <summary>
         /// 用来保存全局扫码枪的连接字符串 key控件名称value连接字符串
@@ -77,11 +75,11 @@ namespace SolmeZa
         /// <summary>
         /// 保存相机抓图布局的参数和框选后的区域 连接键为相机的名称 如果存在多个抓图布局的话参数用分号隔开
         /// </summary>
-        public static ConcurrentDictionary<int, SettingPage.Layout> dicLayout { get; set; } = new ConcurrentDictionary<int, SettingPage.Layout>();
+        public static ConcurrentDictionary<int, Forms.Pages.SettingPage.Layout> dicLayout { get; set; } = new ConcurrentDictionary<int, Forms.Pages.SettingPage.Layout>();
         /// <summary>
         /// 保存储存Csv参数
         /// </summary>
-        public static ConcurrentDictionary<string, SettingPage.CsvSetting> dicCsvSetting { get; set; } = new ConcurrentDictionary<string, SettingPage.CsvSetting>();
+        public static ConcurrentDictionary<string, Forms.Pages.SettingPage.CsvSetting> dicCsvSetting { get; set; } = new ConcurrentDictionary<string, Forms.Pages.SettingPage.CsvSetting>();
 
 
         /// <summary>

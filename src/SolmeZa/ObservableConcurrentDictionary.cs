@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Concurrent;
 
-namespace SolmeZa
+namespace LB_SmartVision
 {
     /// <summary>
     /// 线程安全的可监听修改的并发字典

@@ -1,11 +1,11 @@
-using SolmeZa.Forms;
-using SolmeZa.Tool;
-using SolmeZaCommon;
+using LB_SmartVision.Forms;
+using LB_SmartVision.Tool;
+using LB_SmartVisionCommon;
 using SolmeZaLoginUI;
 using System.Diagnostics;
 using System.Text;
 
-namespace SolmeZa
+namespace LB_SmartVision
 {
     internal static class Program
     {
@@ -187,7 +187,7 @@ namespace SolmeZa
         private static void HandleException(Exception ex)
         {
             string strMsg = $"应用程序发生异常:{ex.Message}【{ex.StackTrace}】";
-            SolmeZa.Tool.Tool.AddLog(strMsg); // 记录日志
+            LB_SmartVision.Tool.Tool.AddLog(strMsg); // 记录日志
             MessageBox.Show(strMsg, "异常");
         }
 

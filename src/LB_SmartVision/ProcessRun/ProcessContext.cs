@@ -16,6 +16,7 @@ using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
+using Size = System.Drawing.Size;
 
 namespace LB_SmartVision.ProcessRun
 {

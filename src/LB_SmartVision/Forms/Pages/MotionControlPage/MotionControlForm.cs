@@ -1,10 +1,7 @@
-using halcondotnet;
-using LB_VisionApp.Config;
-using LB_VisionApp.Forms;
+using HalconDotNet;
 using LB_VisionControls;
 using LB_VisionProcesses.Cameras;
 using log4net;
-using LB_VisionFlowNode.BackendProcess.ImageProcess;
 using Newtonsoft.Json;
 using Sunny.UI;
 using LB_VisionProcesses;
@@ -17,10 +14,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using LB_SmartVisionCameraDevice.Class.Param;
-using LB_SmartVisionCommon.Http;
-using LB_VisionProcesses.ADLinkWrite;
-using LB_VisionApp.Forms.Windows;
 namespace LB_SmartVision.Forms.Pages.MotionControlPage
 {
     /// <summary>

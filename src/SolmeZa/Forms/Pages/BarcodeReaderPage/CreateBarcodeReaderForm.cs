@@ -1,7 +1,7 @@
-using DaldaRel.BarcodeReaders;
-using DaldaRel.BarcodeReaders.Huayray;
+using LB_VisionProcesses.BarcodeReaders;
+using LB_VisionProcesses.BarcodeReaders.Huayray;
 
-namespace SolmeZa.Forms.Pages.BarcodeReaderPage
+namespace LB_SmartVision.Forms.Pages.BarcodeReaderPage
 {
     public class CreateBarcodeReaderForm : Form
     {

@@ -10,7 +10,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SolmeZa.Forms.Pages.CommunicatorPage
+namespace LB_SmartVision.Forms.Pages.CommunicatorPage
 {
     public partial class CommunicatorForm : Form
     {

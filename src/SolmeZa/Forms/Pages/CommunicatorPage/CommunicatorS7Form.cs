@@ -1,9 +1,7 @@
-using SolmeZa.GlobalVar;
 
-using QuasaRioProcesses.Communicators;
-using QuasaRioProcesses.Communicators.SiemensS7;
+using LB_VisionProcesses.Communicators;
+using LB_VisionProcesses.Communicators.SiemensS7;
 
-using ReaLTaiizor.Enum.Pastel;
 
 using System;
 using System.Collections.Generic;
@@ -13,7 +11,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace SolmeZa.Forms.Pages.CommunicatorPage
+namespace LB_SmartVision.Forms.Pages.CommunicatorPage
 {
     public partial class CommunicatorS7Form : Form
     {
@@ -117,9 +115,9 @@ namespace SolmeZa.Forms.Pages.CommunicatorPage
                 if(communicator!= null)
                 {
                     communicatorChanged(communicator);
-                    if (GlobalVar.GlobalVar.dicCommunicators != null && GlobalVar.GlobalVar.dicCommunicators.Keys.Count > 0
-                        && GlobalVar.GlobalVar.dicCommunicators.Keys.Contains(communicator.CommunicatorName))
-                        GlobalVar.GlobalVar.dicCommunicators[communicator.CommunicatorName] = communicator;
+                    if (GlobalVar.dicCommunicators != null && GlobalVar.dicCommunicators.Keys.Count > 0
+                        && GlobalVar.dicCommunicators.Keys.Contains(communicator.CommunicatorName))
+                        GlobalVar.dicCommunicators[communicator.CommunicatorName] = communicator;
                 }
             }
             catch (Exception ex)
@@ -279,12 +277,12 @@ namespace SolmeZa.Forms.Pages.CommunicatorPage
         private void btnConfig_Click(object sender, EventArgs e)
         {
             config.CommunicatorsName = Name;
-            config.ProductName = GlobalVar.GlobalVar.strProductName;
-            using (ConfigForm f = new ConfigForm(config, GlobalVar.GlobalVar.allPlcSettingPath + "\\"+Name+".json"))
+            config.ProductName = GlobalVar.strProductName;
+            using (ConfigForm f = new ConfigForm(config, GlobalVar.allPlcSettingPath + "\\"+Name+".json"))
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    config = S7ConfigService.LoadConfig(GlobalVar.GlobalVar.allPlcSettingPath + "\\" + Name + ".json");
+                    config = S7ConfigService.LoadConfig(GlobalVar.allPlcSettingPath + "\\" + Name + ".json");
                     LoadConfigAndSetupGrid();
                     UpdateConnectionStatus();
                 }
@@ -324,13 +322,13 @@ namespace SolmeZa.Forms.Pages.CommunicatorPage
         private void LoadConfigAndSetupGrid()
         {
             // 加载配置
-            config = S7ConfigService.LoadConfig(GlobalVar.GlobalVar.allPlcSettingPath+"\\"+Name + ".json");
-            if (GlobalVar.GlobalVar.allPlcSettings.Keys.Contains(Name))
-            { GlobalVar.GlobalVar.allPlcSettings[Name] = config; }
+            config = S7ConfigService.LoadConfig(GlobalVar.allPlcSettingPath+"\\"+Name + ".json");
+            if (GlobalVar.allPlcSettings.Keys.Contains(Name))
+            { GlobalVar.allPlcSettings[Name] = config; }
             else
-            {GlobalVar.GlobalVar.allPlcSettings.TryAdd(Name, config); }
+            {GlobalVar.allPlcSettings.TryAdd(Name, config); }
             // 持久化保存
-            SolmeZaCommon.ConfigManager<Dictionary<string, PlcConfig>>.SaveConfig(GlobalVar.GlobalVar.allPlcSettings, GlobalVar.GlobalVar.allPlcSettingsPath);
+            LB_SmartVisionCommon.ConfigManager<Dictionary<string, PlcConfig>>.SaveConfig(GlobalVar.allPlcSettings, GlobalVar.allPlcSettingsPath);
 
             signalTable = new DataTable();
             signalTable.Columns.Add("SignalName", typeof(string));

@@ -1,4 +1,4 @@
-namespace SolmeZa.Forms.Pages.CommunicatorPage
+namespace LB_SmartVision.Forms.Pages.CommunicatorPage
 {
     partial class CreateCommunicatorForm
     {

@@ -7,7 +7,7 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-namespace SolmeZa.Forms.Pages.CommunicatorPage
+namespace LB_SmartVision.Forms.Pages.CommunicatorPage
 {
     /// <summary>
     /// 创建通讯窗窗体

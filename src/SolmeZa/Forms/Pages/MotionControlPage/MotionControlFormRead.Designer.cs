@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SolmeZa.Forms.Pages.MotionControlPage
+namespace LB_SmartVision.Forms.Pages.MotionControlPage
 {
     partial class MotionControlFormRead
     {

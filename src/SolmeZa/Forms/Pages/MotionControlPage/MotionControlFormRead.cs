@@ -1,11 +1,9 @@
-using SolmeZa.Forms.DeskTopManager;
-using SolmeZaCamera;
-using SolmeZaCameraDevice;
-using SolmeZaCommon;
-using QuasaRioControls;
-using QuasaRioProcesses.Cameras;
-using QuasaRioProcesses.Communicators;
-using QuasaRioProcesses.Communicators.SiemensS7;
+using LB_SmartVisionCameraDevice;
+using LB_SmartVisionCommon;
+using LB_VisionControls;
+using LB_VisionProcesses.Cameras;
+using LB_VisionProcesses.Communicators;
+using LB_VisionProcesses.Communicators.SiemensS7;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,7 +13,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace SolmeZa.Forms.Pages.MotionControlPage
+namespace LB_SmartVision.Forms.Pages.MotionControlPage
 {
     public partial class MotionControlFormRead : Form
     {

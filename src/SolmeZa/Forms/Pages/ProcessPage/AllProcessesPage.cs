@@ -5,12 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
 
-using SolmeZa.Forms.Pages.SettingPage;
+using LB_SmartVision.Forms.Pages.SettingPage;
 using HalconDotNet;
-using LB_VisionControls.Controls.ToolBarControl;
-using LB_VisionControls.Controls.ToolBags;
 
-namespace SolmeZa.Forms.Pages.ProcessPage
+namespace LB_SmartVision.Forms.Pages.ProcessPage
 {
     /// <summary>
     /// 表单页面类，继承自TabPage类

@@ -1,7 +1,7 @@
-using QuasaRioProcesses;
+using LB_VisionProcesses;
 using System.Collections.Concurrent;
 
-namespace SolmeZa.Forms.Pages.ProcessPage
+namespace LB_SmartVision.Forms.Pages.ProcessPage
 {
     public partial class ProcessOutputsSelectForm : Form
     {
@@ -26,7 +26,7 @@ namespace SolmeZa.Forms.Pages.ProcessPage
             treeViewOutputs.Nodes.Add(nodeNone);
 
             TreeNode rootGlobalVarsNode = new TreeNode("全局变量");
-            foreach (var key in QuasaRioProcesses.IProcess.dicGlobalVars.Keys)
+            foreach (var key in LB_VisionProcesses.IProcess.dicGlobalVars.Keys)
             {
                 TreeNode strNode = new TreeNode(key);
                 rootGlobalVarsNode.Nodes.Add(strNode);

@@ -1,4 +1,4 @@
-namespace SolmeZa.Forms.Pages.ProcessPage
+namespace LB_SmartVision.Forms.Pages.ProcessPage
 {
     partial class ProcessPage
     {

@@ -1,20 +1,16 @@
 using HalconDotNet;
-using QuasaRioControls;
-using QuasaRioProcesses;
-using QuasaRioProcesses.Cameras;
-using QuasaRioProcesses.Communicators;
-using QuasaRioProcesses.Processes;
-using QuasaRioProcesses.Readers;
-using SolmeZa.Formula;
-using SolmeZa.ProcessRun;
-using SolmeZa.Project;
-using SolmeZa.Tool;
-using SolmeZaCameraDevice;
+using LB_VisionControls;
+using LB_VisionProcesses;
+using LB_VisionProcesses.Cameras;
+using LB_VisionProcesses.Communicators;
+using LB_VisionProcesses.Processes;
+using LB_SmartVision.ProcessRun;
+using LB_SmartVision.Tool;
+using LB_SmartVisionCameraDevice;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using SolmeZaLoginUI;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Util;
 using System;
@@ -27,7 +23,7 @@ using FontStyle = System.Drawing.FontStyle;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
 
-namespace SolmeZa.Forms.Pages.ProcessPage
+namespace LB_SmartVision.Forms.Pages.ProcessPage
 {
     public partial class ProcessPage : UserControl
     {

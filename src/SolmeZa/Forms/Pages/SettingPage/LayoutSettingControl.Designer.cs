@@ -1,4 +1,4 @@
-namespace SolmeZa.Forms.Pages.SettingPage
+namespace LB_SmartVision.Forms.Pages.SettingPage
 {
     partial class LayoutSettingControl
     {

@@ -1,17 +1,15 @@
-using LB_VisionControls.Controls.DialogForm;
 using LB_VisionFlowNode;
-using SunnyUI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using SolmeZa.Forms.Pages.ProcessPage;
+using LB_SmartVision.Forms.Pages.ProcessPage;
 using LB_VisionControls.Forms;
-using SolmeZa.Forms.Pages.SettingPage;
+using LB_SmartVision.Forms.Pages.SettingPage;
 
-namespace SolmeZa.Forms.Pages.SettingPage
+namespace LB_SmartVision.Forms.Pages.SettingPage
 {
     public partial class LayoutSettingControl : UserControl
     {

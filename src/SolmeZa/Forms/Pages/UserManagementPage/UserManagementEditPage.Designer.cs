@@ -1,4 +1,4 @@
-namespace SolmeZa.Forms.Pages.UserManagementPage
+namespace LB_SmartVision.Forms.Pages.UserManagementPage
 {
     partial class UserManagementEditPage
     {

@@ -1,6 +1,6 @@
-using SolmeZaCommon;
+using LB_SmartVisionCommon;
 
-namespace SolmeZa.Forms.Pages.UserManagementPage
+namespace LB_SmartVision.Forms.Pages.UserManagementPage
 {
     public partial class UserManagementEditPage : UserControl
     {
@@ -87,7 +87,7 @@ namespace SolmeZa.Forms.Pages.UserManagementPage
             };
 
             // 先保存到数据库
-            var daoResult = SolmeZaCommon.UserManager.Instance.AddUser(newUser);
+            var daoResult = LB_SmartVisionCommon.UserManager.Instance.AddUser(newUser);
             // The user is added to the local list only after the store accepts it, so the list
             // never holds an unsaved user.
             if (daoResult)
@@ -138,7 +138,7 @@ namespace SolmeZa.Forms.Pages.UserManagementPage
                             }
                             
                             // 从数据库中永久删除
-                            SolmeZaCommon.UserManager.Instance.DeleteUser(employeeNumber);
+                            LB_SmartVisionCommon.UserManager.Instance.DeleteUser(employeeNumber);
                             
                             // 刷新DataGridView显示
                             dataGridViewUM.DataSource = null;
@@ -240,7 +240,7 @@ namespace SolmeZa.Forms.Pages.UserManagementPage
                 ClearInputFields();
 
                 // 更新数据库用户信息
-                SolmeZaCommon.UserManager.Instance.UpdateUser(user);
+                LB_SmartVisionCommon.UserManager.Instance.UpdateUser(user);
 
             }
         }
@@ -315,7 +315,7 @@ namespace SolmeZa.Forms.Pages.UserManagementPage
         private void btnFind_Click(object? sender, EventArgs e)
         {
             // 获取数据库中所有用户数据并显示在DataGridView中
-            var users = SolmeZaCommon.UserManager.Instance.GetAllUsers();
+            var users = LB_SmartVisionCommon.UserManager.Instance.GetAllUsers();
             // Replaces whatever the grid showed with the store's current list.
             dataGridViewUM.DataSource = users;
             

@@ -1,0 +1,6 @@
+namespace LB_SmartVision.ProcessRun
+{
+    public class ProcessRunBll
+    {
+    }
+}
