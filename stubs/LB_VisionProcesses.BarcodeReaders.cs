@@ -38,7 +38,7 @@ namespace LB_VisionProcesses.BarcodeReaders
         private bool softTrigger = true;
         private CancellationTokenSource grabbing;
 
-        public bool IsOpen => images != null;
+        private bool IsOpen => images != null;
 
         public virtual List<string> GetDeviceList()
         {

@@ -78,7 +78,10 @@ namespace LB_SmartVision.Tests
             }
             finally
             {
-                Directory.Delete(Path.GetDirectoryName(GlobalVar.allBarcodeReadersConnectionStringPath), true);
+                string productDir = Path.GetDirectoryName(GlobalVar.allBarcodeReadersConnectionStringPath);
+                Directory.Delete(productDir, true);
+                string all = Path.GetDirectoryName(productDir);
+                if (!Directory.EnumerateFileSystemEntries(all).Any()) Directory.Delete(all);
                 GlobalVar.strProductName = product;
                 Directory.Delete(BarcodeReaderBase.DevicesPath, true);
             }
