@@ -16,6 +16,7 @@ namespace LB_SmartVisionCommon
     /// <summary>
     /// 一条用户记录；属性顺序即表格列顺序：账号、姓名、员工编号、权限（密码不显示）
     /// </summary>
+    [TypeDescriptionProvider(typeof(RecordUserDataDescriptionProvider))]
     public class RecordUserData
     {
         [DisplayName("账号")]
@@ -28,6 +29,42 @@ namespace LB_SmartVisionCommon
         public UserPermission EmployeePermission { get; set; }
         [Browsable(false)]
         public string EmployeePassword { get; set; }
+    }
+
+    /// <summary>
+    /// 表格写回单元格时（用户页把权限列写成下拉框的文字），.NET 的 DataGridView 先按属性的 TypeConverter 转换，
+    /// Mono 的 DataGridView 原样写入；这里的属性描述在写入前做同样的转换
+    /// </summary>
+    internal class RecordUserDataDescriptionProvider : TypeDescriptionProvider
+    {
+        public RecordUserDataDescriptionProvider() : base(TypeDescriptor.GetProvider(typeof(object))) { }
+
+        public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+            => new Descriptor(base.GetTypeDescriptor(objectType, instance));
+
+        private class Descriptor : CustomTypeDescriptor
+        {
+            public Descriptor(ICustomTypeDescriptor parent) : base(parent) { }
+            public override PropertyDescriptorCollection GetProperties() => GetProperties(null);
+            public override PropertyDescriptorCollection GetProperties(Attribute[] attributes)
+                => new PropertyDescriptorCollection(base.GetProperties(attributes).Cast<PropertyDescriptor>()
+                    .Select(p => (PropertyDescriptor)new ConvertingProperty(p)).ToArray());
+        }
+
+        private class ConvertingProperty : PropertyDescriptor
+        {
+            private readonly PropertyDescriptor inner;
+            public ConvertingProperty(PropertyDescriptor inner) : base(inner) { this.inner = inner; }
+            public override Type ComponentType => inner.ComponentType;
+            public override bool IsReadOnly => inner.IsReadOnly;
+            public override Type PropertyType => inner.PropertyType;
+            public override bool CanResetValue(object component) => inner.CanResetValue(component);
+            public override object GetValue(object component) => inner.GetValue(component);
+            public override void ResetValue(object component) => inner.ResetValue(component);
+            public override bool ShouldSerializeValue(object component) => inner.ShouldSerializeValue(component);
+            public override void SetValue(object component, object value)
+                => inner.SetValue(component, value is string text && PropertyType != typeof(string) ? inner.Converter.ConvertFromString(text) : value);
+        }
     }
 
     /// <summary>
