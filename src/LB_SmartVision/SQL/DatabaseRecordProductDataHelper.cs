@@ -40,7 +40,8 @@ namespace LB_SmartVision.SQL
             {
                 try
                 {
-                    using (var connection = GetConnection())
+                    // 连接到服务器而不指定库：product_db 此时可能还不存在
+                    using (var connection = new MySqlConnection(connectionString.Replace("Database=product_db;", "")))
                     {
                         connection.Open();
 
