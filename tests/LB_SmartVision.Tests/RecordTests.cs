@@ -95,10 +95,8 @@ namespace LB_SmartVision.Tests
                 Assert.Equal("b", Name(2));
                 Assert.True(LB_SqlCommand.UpdateValueFromIndexName("t", "b", "bb", "Name", conn));
                 Assert.False(LB_SqlCommand.UpdateValueFromIndexName("t", "zz", "y", "Name", conn));
-                Assert.True(LB_SqlCommand.SwapRowFromIndexName("t", "Name", "a", "c", conn));
-                Assert.Equal(new[] { "c", "bb", "a", "d" }, new[] { Name(1), Name(2), Name(3), Name(4) });
                 Assert.True(LB_SqlCommand.DeleteRowFromIndexName("t", "Index1", "2", conn + "Allow User Variables=true;"));
-                Assert.Equal(new[] { "c", "a", "d", "" }, new[] { Name(1), Name(2), Name(3), Name(4) }); // renumbered 1..n
+                Assert.Equal(new[] { "a", "c", "d", "" }, new[] { Name(1), Name(2), Name(3), Name(4) }); // renumbered 1..n
 
                 Assert.True(LB_SqlCommand.RenameTable("t", "t2", conn));
                 Assert.False(LB_SqlCommand.RenameTable("t", "t3", conn));

@@ -291,7 +291,7 @@ namespace LB_SmartVision.SQL
                     string queryRowSwap = string.Format(@"
                         UPDATE `{0}` 
                         SET `{1}` = CASE 
-                            WHEN `{1}` = @SwapValue1 THEN @SwapValue2
+                            WHEN `{1}` = @SwapValue1 THEN @SwapTempValue
                             WHEN `{1}` = @SwapValue2 THEN @SwapValue1
                             WHEN `{1}` = @SwapTempValue THEN @SwapValue2
                         END
