@@ -368,7 +368,7 @@ namespace LB_VisionFlowNode
                 if (node == select) selected = tn;
                 for (int i = 0; i < node.Branches.Count; i++)
                 {
-                    var tb = new TreeNode($"分支{i}") { Tag = node.Branches[i], ForeColor = Color.Gold };
+                    var tb = new TreeNode($"Branch{i}") { Tag = node.Branches[i], ForeColor = Color.Gold };
                     if (node.Branches[i] == select) selected = tb;
                     AddTreeNodes(tb.Nodes, node.Branches[i], select, ref selected);
                     tn.Nodes.Add(tb);

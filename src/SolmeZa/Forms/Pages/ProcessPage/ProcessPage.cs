@@ -608,13 +608,13 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
             if (!steps.ContainsKey(ProcessName))
                 return;
 
-            // The key removed is always "Branch" plus the current output count. If no output has
-            // that exact name, Remove returns false, nothing changes and nothing is logged. After
-            // a removal the count has dropped by one, so the log adds 1 back to print the removed
+            // The key removed is always "Branch" plus the current output count minus 1, the last
+            // branch. If no output has that exact name, Remove returns false, nothing changes and
+            // nothing is logged. After a removal the count has dropped by one, so it is the removed
             // index.
-            if (steps[ProcessName] is ScriptTool st && st.Params.Outputs.Remove($"Branch{st.Params.Outputs.Count}"))
+            if (steps[ProcessName] is ScriptTool st && st.Params.Outputs.Remove($"Branch{st.Params.Outputs.Count - 1}"))
             {                
-                Debug.WriteLine($"脚本工具[{ProcessName}]移除了Branch{(st.Params.Outputs.Count + 1).ToString()}");
+                Debug.WriteLine($"脚本工具[{ProcessName}]移除了Branch{(st.Params.Outputs.Count).ToString()}");
             }
         }
 
