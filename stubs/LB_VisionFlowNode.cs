@@ -149,6 +149,9 @@ namespace LB_VisionFlowNode
             menu.Items.AddRange(new ToolStripItem[] { miAdd, miCopy, miRename, miInAndOut, miDelete, miEdit, miAddBranch, miDeleteBranch, miBreak });
             menu.Opening += (s, e) =>
             {
+                // 右键时先选中鼠标下的节点
+                TreeNode hit = tree.GetNodeAt(tree.PointToClient(Cursor.Position));
+                if (hit != null) tree.SelectedNode = hit;
                 FlowNode step = SelectedStep;
                 miCopy.Enabled = miRename.Enabled = miInAndOut.Enabled = miDelete.Enabled = miEdit.Enabled = miBreak.Enabled = step != null;
                 miBreak.Checked = step?.Break == true;
@@ -364,7 +367,8 @@ namespace LB_VisionFlowNode
             {
                 string text = node.Text == node.Description ? node.Text : $"{node.Text}  [{node.Description}]";
                 var tn = new TreeNode(node.Break ? text + " (屏蔽)" : text) { Tag = node };
-                tn.ForeColor = node.Break ? Color.Gray : !node.HasRun ? Color.White : node.Result ? Color.LimeGreen : Color.Red;
+                bool control = node.Description == Start || node.Description == End;
+                tn.ForeColor = node.Break ? Color.Gray : !node.HasRun || control ? Color.White : node.Result ? Color.LimeGreen : Color.Red;
                 if (node == select) selected = tn;
                 for (int i = 0; i < node.Branches.Count; i++)
                 {

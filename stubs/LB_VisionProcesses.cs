@@ -174,19 +174,16 @@ namespace LB_VisionProcesses
             Controls.Add(btnSave);
         }
 
-        /// <summary>Lets the value of one input be picked from a list (a device name).</summary>
+        /// <summary>Lets the value of one input be picked from a list (a device name) above the rows.</summary>
         protected void SetChoices(string inputName, IEnumerable<string> choices)
         {
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                if ((string)row.Cells[0].Value != "Inputs" || (string)row.Cells[1].Value != inputName) continue;
-                var cell = new DataGridViewComboBoxCell();
-                cell.Items.AddRange(choices.Distinct().Cast<object>().ToArray());
-                string value = row.Cells[2].Value?.ToString() ?? "";
-                if (!cell.Items.Contains(value)) cell.Items.Add(value);
-                cell.Value = value;
-                row.Cells[2] = cell;
-            }
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[0].Value == "Inputs" && (string)r.Cells[1].Value == inputName);
+            if (row == null) return;
+            var combo = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+            combo.Items.AddRange(choices.Cast<object>().ToArray());
+            combo.SelectedItem = row.Cells[2].Value?.ToString();
+            combo.SelectedIndexChanged += (s, e) => row.Cells[2].Value = combo.Text;
+            Controls.Add(combo);
         }
 
         internal bool SaveParams()

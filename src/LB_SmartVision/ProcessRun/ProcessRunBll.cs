@@ -292,10 +292,10 @@ namespace LB_SmartVision.ProcessRun
 
             var inputs = ConfigManager<Dictionary<string, List<Tuple<string, string>>>>.LoadConfig(FlowFile("A_InputsMapping.json"));
             foreach (var kv in inputs ?? new Dictionary<string, List<Tuple<string, string>>>())
-                dicInputsMapping[kv.Key] = kv.Value;
+                if (context.dicContext.ContainsKey(kv.Key)) dicInputsMapping[kv.Key] = kv.Value;
             var outputs = ConfigManager<Dictionary<string, List<string>>>.LoadConfig(FlowFile("A_OutputsMapping.json"));
             foreach (var kv in outputs ?? new Dictionary<string, List<string>>())
-                dicOutputsMapping[kv.Key] = kv.Value;
+                if (context.dicContext.ContainsKey(kv.Key)) dicOutputsMapping[kv.Key] = kv.Value;
             foreach (var kv in context.dicContext)
                 UpdateMappings(kv.Key, kv.Value);
 
