@@ -13,7 +13,7 @@ namespace LB_SmartVision.Tests
     /// J4/J5: a flow edited through ProcessPage's node editor and run through ProcessRunBll and
     /// ProcessContext; saving and loading it back.
     /// </summary>
-    public class FlowTests
+    public class FlowTests : IDisposable
     {
         /// <summary>A camera that hands out the bitmap it was given.</summary>
         private class GivenCamera : BaseCamera
@@ -30,9 +30,16 @@ namespace LB_SmartVision.Tests
         private readonly ObservableConcurrentDictionary<string, BaseCamera> cameras = new ObservableConcurrentDictionary<string, BaseCamera>();
         private readonly ObservableConcurrentDictionary<string, BaseCommunicator> communicators = new ObservableConcurrentDictionary<string, BaseCommunicator>();
 
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "flowtests_" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose()
+        {
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+        }
+
         public FlowTests()
         {
-            GlobalVar.strApplicationPath = Path.Combine(Path.GetTempPath(), "flowtests_" + Guid.NewGuid().ToString("N")) + "/";
+            GlobalVar.strApplicationPath = folder + "/";
             var blue = new Bitmap(400, 400);
             using (var g = Graphics.FromImage(blue)) g.Clear(Color.Blue);
             cameras.TryAdd("cam", new GivenCamera(blue));
