@@ -31,9 +31,11 @@ namespace LB_SmartVision.Tests
         private readonly ObservableConcurrentDictionary<string, BaseCommunicator> communicators = new ObservableConcurrentDictionary<string, BaseCommunicator>();
 
         private readonly string folder = Path.Combine(Path.GetTempPath(), "flowtests_" + Guid.NewGuid().ToString("N"));
+        private readonly string applicationPath = GlobalVar.strApplicationPath;
 
         public void Dispose()
         {
+            GlobalVar.strApplicationPath = applicationPath;
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
 
