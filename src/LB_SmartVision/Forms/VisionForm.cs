@@ -28,6 +28,7 @@ namespace LB_SmartVision.Forms
             InitBarcodeReaders();
             InitLEDLightSource();
             InitUserManagement();
+            InitTriggers();
             FormClosing += (s, e) => SaveAll();
         }
 
