@@ -142,7 +142,7 @@ namespace LB_SmartVision.Tests
             var bll = BuildFlow("流程4");
             bll.Run();
             var csv = new CsvSetting { ProcessName = "流程4", Others = { "相机取图1.Outputs.Result", "无此步骤.Outputs.X", "分支1.Outputs.Branch1" } };
-            Assert.True(bll.GetCsv(csv, out var titles, out var data));
+            Assert.True(bll.Context.GetCsv(csv, out var titles, out var data));
             Assert.Equal(new[] { "名称", "时间", "耗时", "结果", "原因", "数据0", "数据2" }, titles);
             Assert.Equal("流程4", data["名称"]);
             Assert.Equal(true, data["结果"]);

@@ -84,10 +84,10 @@ namespace LB_SmartVision.ProcessRun
             return context.GetImage(layout, out InputImage, out RecordImage);
         }
 
-        public bool GetCsv(CsvSetting csv, out List<string> DataTitle, out Dictionary<string, object> ResultData)
-        {
-            return context.GetCsv(csv, out DataTitle, out ResultData);
-        }
+        /// <summary>
+        /// 流程的运行上下文（CSV 行、输出值）
+        /// </summary>
+        public ProcessContext Context => context;
 
         /// <summary>
         /// 节点类型(描述)对应的工具类名

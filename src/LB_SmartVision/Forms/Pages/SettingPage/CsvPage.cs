@@ -12,9 +12,9 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
 
         public CsvPage()
         {
-            var btnAdd = new Button { Text = "添加", ForeColor = Color.Black };
-            var btnRemove = new Button { Text = "删除所选", ForeColor = Color.Black };
-            var btnSave = new Button { Text = "保存", ForeColor = Color.Black };
+            var btnAdd = new Button { Text = "添加", ForeColor = Color.Black, BackColor = Color.White };
+            var btnRemove = new Button { Text = "删除所选", ForeColor = Color.Black, BackColor = Color.White };
+            var btnSave = new Button { Text = "保存", ForeColor = Color.Black, BackColor = Color.White };
             btnAdd.Click += (s, e) => panel.Controls.Add(new CsvSettingControl(new CsvSetting()));
             btnRemove.Click += (s, e) => RemoveSelected();
             btnSave.Click += (s, e) => MessageBox.Show(SaveCsvSettings() ? "保存成功!" : "保存失败!");
