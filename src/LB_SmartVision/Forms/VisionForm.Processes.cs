@@ -31,6 +31,7 @@ namespace LB_SmartVision.Forms
                 AddProcessPage(name);
 
             GlobalVar.dicProcesses.DictionaryChanged += DicProcesses_DictionaryChanged;
+            Disposed += (s, e) => GlobalVar.dicProcesses.DictionaryChanged -= DicProcesses_DictionaryChanged;
             // 回到主界面时按最新的布局和结果重建图像块
             tabMain.SelectedIndexChanged += (s, e) => { if (tabMain.SelectedTab == allProcessesPage) allProcessesPage.Invalidate(); };
         }

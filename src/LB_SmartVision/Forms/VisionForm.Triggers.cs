@@ -22,16 +22,29 @@ namespace LB_SmartVision.Forms
         {
             foreach (var item in GlobalVar.dicCommunicators) HookCommunicator(item.Key, item.Value);
             foreach (var item in GlobalVar.dicCameras) HookCamera(item.Key, item.Value);
-            GlobalVar.dicCommunicators.DictionaryChanged += (s, e) =>
+            GlobalVar.dicCommunicators.DictionaryChanged += DicCommunicators_DictionaryChanged;
+            GlobalVar.dicCameras.DictionaryChanged += DicCameras_DictionaryChanged;
+            Disposed += (s, e) =>
             {
-                if (e.ChangeType == DictionaryChangeType.Added) HookCommunicator(e.NewKey, e.NewValue);
-                else if (e.ChangeType == DictionaryChangeType.Removed && dicTriggerHandlers.TryRemove(e.OldKey, out var handler)) e.OldValue.MessageReceived -= handler;
+                GlobalVar.dicCommunicators.DictionaryChanged -= DicCommunicators_DictionaryChanged;
+                GlobalVar.dicCameras.DictionaryChanged -= DicCameras_DictionaryChanged;
+                foreach (var item in GlobalVar.dicCommunicators)
+                    if (dicTriggerHandlers.TryRemove(item.Key, out var handler)) item.Value.MessageReceived -= handler;
+                foreach (var item in GlobalVar.dicCameras)
+                    if (dicCameraHandlers.TryRemove(item.Key, out var handler)) item.Value.ImageGrabbed -= handler;
             };
-            GlobalVar.dicCameras.DictionaryChanged += (s, e) =>
-            {
-                if (e.ChangeType == DictionaryChangeType.Added) HookCamera(e.NewKey, e.NewValue);
-                else if (e.ChangeType == DictionaryChangeType.Removed && dicCameraHandlers.TryRemove(e.OldKey, out var handler)) e.OldValue.ImageGrabbed -= handler;
-            };
+        }
+
+        private void DicCommunicators_DictionaryChanged(object sender, DictionaryChangedEventArgs<string, BaseCommunicator> e)
+        {
+            if (e.ChangeType == DictionaryChangeType.Added) HookCommunicator(e.NewKey, e.NewValue);
+            else if (e.ChangeType == DictionaryChangeType.Removed && dicTriggerHandlers.TryRemove(e.OldKey, out var handler)) e.OldValue.MessageReceived -= handler;
+        }
+
+        private void DicCameras_DictionaryChanged(object sender, DictionaryChangedEventArgs<string, BaseCamera> e)
+        {
+            if (e.ChangeType == DictionaryChangeType.Added) HookCamera(e.NewKey, e.NewValue);
+            else if (e.ChangeType == DictionaryChangeType.Removed && dicCameraHandlers.TryRemove(e.OldKey, out var handler)) e.OldValue.ImageGrabbed -= handler;
         }
 
         private void HookCommunicator(string name, BaseCommunicator communicator)
