@@ -1,0 +1,147 @@
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
+using LB_SmartVision.Forms;
+using LB_VisionProcesses.Communicators;
+using LB_VisionProcesses.Communicators.SiemensS7;
+using LB_VisionProcesses.Communicators.Tcom;
+
+namespace LB_SmartVision.Tests
+{
+    /// <summary>
+    /// J9: communicators — the console's CRC16 rule send, TCP on loopback, S7 signals, and the
+    /// main window keeping the list of links.
+    /// </summary>
+    public class CommunicatorTests
+    {
+        private static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        private static T Link<T>(T c, string address, object port) where T : BaseCommunicator
+        {
+            c.CommunicatorConnections.Add("地址", address);
+            c.CommunicatorConnections.Add("端口", port);
+            return c;
+        }
+
+        [Fact]
+        public void Crc16IsModbusAndHexTextParses()
+        {
+            byte[] frame = { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01, 0xFF };
+            Assert.Equal(0x0A84, BaseCommunicator.CRC16Calculate(frame, 6)); // only the first 6 bytes
+            Assert.Equal(new byte[] { 0x01, 0x03, 0x0A, 0x84 }, BaseCommunicator.strToHexByte("01 03  0A 84"));
+            Assert.Equal(new byte[] { 0x01, 0x03, 0x0A }, BaseCommunicator.strToHexByte("01030A"));
+        }
+
+        [Fact]
+        public void TcpClientAndServerExchangeTextOnLoopback()
+        {
+            int port = FreePort();
+            var server = Link(new TCPServer("server"), "127.0.0.1", port);
+            var client = Link(new TCPClient("client"), "127.0.0.1", port.ToString());
+            var atServer = new BlockingCollection<string>();
+            var atClient = new BlockingCollection<string>();
+            server.MessageReceived += atServer.Add;
+            client.MessageReceived += atClient.Add;
+            try
+            {
+                Assert.True(server.Connect(), server.Msg);
+                Assert.False(server.SendMessage("nobody"));
+                Assert.True(client.Connect(), client.Msg);
+                Assert.True(client.SendMessage("ping 你好"));
+                Assert.True(atServer.TryTake(out string got, 5000));
+                Assert.Equal("ping 你好", got);
+                Assert.True(server.SendMessage("pong"));
+                Assert.True(atClient.TryTake(out got, 5000));
+                Assert.Equal("pong", got);
+            }
+            finally
+            {
+                client.Disconnect();
+                server.Disconnect();
+            }
+
+            // Nothing listens any more: the test of a link fails with the reason in Msg.
+            Assert.False(client.Connect());
+            Assert.False(string.IsNullOrEmpty(client.Msg));
+            Assert.False(client.SendMessage("x"));
+        }
+
+        [Fact]
+        public void S7SignalsReadBackWhatWasWritten()
+        {
+            var plc = Link(new SiemensLBS7("plc"), "10.7.7." + Environment.TickCount % 200, "1");
+            var bit = new SignalConfig { Area = "DB", DbNumber = 5, ByteOffset = 0, BitOffset = 3, DataType = "Bool" };
+            var sameByte = new SignalConfig { Area = "DB", DbNumber = 5, ByteOffset = 0, DataType = "Byte" };
+            var real = new SignalConfig { Area = "DB", DbNumber = 5, ByteOffset = 2, DataType = "Real" };
+            var text = new SignalConfig { Area = "M", ByteOffset = 10, DataType = "String" };
+
+            Assert.Throws<InvalidOperationException>(() => plc.ReadSignal(bit));
+            Assert.True(plc.Connect(), plc.Msg);
+            plc.WriteSignal(bit, true);
+            plc.WriteSignal(real, 3.5f);
+            plc.WriteSignal(text, "OK");
+            Assert.Equal(true, plc.ReadSignal(bit));
+            Assert.Equal((byte)8, plc.ReadSignal(sameByte)); // bit 3 of the same byte
+            Assert.Equal(3.5f, plc.ReadSignal(real));
+            Assert.Equal("OK", plc.ReadSignal(text));
+
+            // The console's send writes to 变量地址 as 数据类型.
+            plc.CommunicatorConnections.Add("变量地址", "DB5.DBW6");
+            plc.CommunicatorConnections.Add("数据类型", "Int");
+            Assert.True(plc.SendMessage("-1234"), plc.Msg);
+            Assert.Equal((short)-1234, plc.ReadSignal(new SignalConfig { Area = "DB", DbNumber = 5, ByteOffset = 6, DataType = "Int" }));
+
+            Assert.False(Link(new SiemensLBS7("bad"), "not-an-ip", "1").Connect());
+        }
+
+        [Fact]
+        public void MainWindowKeepsCreatedLinksAndReconnectsThemAtStart()
+        {
+            string oldPath = GlobalVar.strApplicationPath;
+            GlobalVar.strApplicationPath = Path.Combine(Path.GetTempPath(), "comm_" + Guid.NewGuid().ToString("N")) + "/";
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            try
+            {
+                using (var form = new VisionForm())
+                {
+                    Assert.Equal("TCP客户端", form.AddNewCommunicator(Link(new TCPClient("TCP客户端"), "127.0.0.1", port)));
+                    Assert.Equal("TCP客户端1", form.AddNewCommunicator(Link(new TCPClient("TCP客户端"), "127.0.0.1", port)));
+                    var s7 = Link(new SiemensLBS7("西门子S7"), "192.168.0.1", "1");
+                    s7.CommunicatorConnections.Add("型号", S7.Net.CpuType.S71200);
+                    form.AddNewCommunicator(s7);
+                    form.RemoveCommunicator("TCP客户端1");
+                    Assert.False(GlobalVar.dicCommunicators.ContainsKey("TCP客户端1"));
+                }
+                GlobalVar.dicCommunicators.Clear();
+                GlobalVar.allCommunicatorsConnectionString.Clear();
+
+                using (new VisionForm())
+                {
+                    Assert.Equal(new[] { "TCP客户端", "西门子S7" }, GlobalVar.dicCommunicators.Keys.OrderBy(k => k));
+                    var client = Assert.IsType<TCPClient>(GlobalVar.dicCommunicators["TCP客户端"]);
+                    Assert.True(client.bConnected, client.Msg);
+                    Assert.Equal(port, client.CommunicatorConnections["端口"]);
+                    var plc = Assert.IsType<SiemensLBS7>(GlobalVar.dicCommunicators["西门子S7"]);
+                    Assert.Equal(S7.Net.CpuType.S71200, plc.CommunicatorConnections["型号"]);
+                }
+            }
+            finally
+            {
+                foreach (var c in GlobalVar.dicCommunicators.Values) c.Disconnect();
+                GlobalVar.dicCommunicators.Clear();
+                GlobalVar.allCommunicatorsConnectionString.Clear();
+                listener.Stop();
+                GlobalVar.strApplicationPath = oldPath;
+            }
+        }
+    }
+}
