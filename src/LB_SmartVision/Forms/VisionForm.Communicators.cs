@@ -95,7 +95,7 @@ namespace LB_SmartVision.Forms
             }
             else
             {
-                var form = new CommunicatorForm(communicator, communicator.CommunicatorName);
+                var form = new Pages.CommunicatorPage.CommunicatorForm(communicator, communicator.CommunicatorName);
                 form.CommunicatorChanged += SaveCommunicator;
                 form.Show(this);
             }
