@@ -34,7 +34,7 @@ namespace LB_SmartVision.Tests
         public void Crc16IsModbusAndHexTextParses()
         {
             byte[] frame = { 0x01, 0x03, 0x00, 0x00, 0x00, 0x01, 0xFF };
-            Assert.Equal(0x0A84, BaseCommunicator.CRC16Calculate(frame, 6)); // only the first 6 bytes
+            Assert.Equal(0x840A, BaseCommunicator.CRC16Calculate(frame, 6)); // only the first 6 bytes; 84 0A on the wire
             Assert.Equal(new byte[] { 0x01, 0x03, 0x0A, 0x84 }, BaseCommunicator.strToHexByte("01 03  0A 84"));
             Assert.Equal(new byte[] { 0x01, 0x03, 0x0A }, BaseCommunicator.strToHexByte("01030A"));
         }

@@ -17,6 +17,7 @@ namespace LB_SmartVision.Forms
         private readonly ConcurrentDictionary<string, Action<string>> dicTriggerHandlers = new ConcurrentDictionary<string, Action<string>>();
         private readonly ConcurrentDictionary<string, EventHandler<CameraEventArgs>> dicCameraHandlers = new ConcurrentDictionary<string, EventHandler<CameraEventArgs>>();
         private static readonly object csvLock = new object();
+        private readonly ConcurrentDictionary<string, bool> runningFlows = new ConcurrentDictionary<string, bool>();
 
         private void InitTriggers()
         {
@@ -69,6 +70,8 @@ namespace LB_SmartVision.Forms
             {
                 if (!row.TryGetValue("触发通讯", out string com) || com != source) continue;
                 if (message != null && !IsTrigger(message, row.TryGetValue("触发字符", out string trigger) ? trigger : "")) continue;
+                // 流程自己取图时相机也会引发 ImageGrabbed，运行中的流程不因此再次触发
+                if (message == null && runningFlows.ContainsKey(row["流程名"])) continue;
                 tasks.Add(Task.Run(() => RunTriggered(row)));
             }
             return tasks;
@@ -103,16 +106,24 @@ namespace LB_SmartVision.Forms
             bool result;
             lock (bll)
             {
-                int.TryParse(row["重测次数"], out int retest);
-                result = bll.Run();
-                for (int i = 0; i < retest && !result; i++)
+                runningFlows[flowName] = true;
+                try
                 {
-                    LogInfo($"流程[{flowName}]失败,第{i + 1}次重测", LogInfoType.WARN);
+                    int.TryParse(row["重测次数"], out int retest);
                     result = bll.Run();
+                    for (int i = 0; i < retest && !result; i++)
+                    {
+                        LogInfo($"流程[{flowName}]失败,第{i + 1}次重测", LogInfoType.WARN);
+                        result = bll.Run();
+                    }
+                    SendReply(result ? row["成功通讯"] : row["失败通讯"], result ? row["成功字符"] : row["失败字符"]);
+                    WriteCsv(bll);
+                    SaveImages(bll);
                 }
-                SendReply(result ? row["成功通讯"] : row["失败通讯"], result ? row["成功字符"] : row["失败字符"]);
-                WriteCsv(bll);
-                SaveImages(bll);
+                finally
+                {
+                    runningFlows.TryRemove(flowName, out _);
+                }
             }
             LogInfo($"流程[{flowName}]触发运行{(result ? "成功" : "失败")}:{bll.Msg}", result ? LogInfoType.PASS : LogInfoType.ERROR);
             if (!IsDisposed && IsHandleCreated)
