@@ -228,6 +228,60 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         }
 
         /// <summary>
+        /// 打开所有channel：命令1，通道0表示所有通道
+        /// </summary>
+        public string OpenAllChannel()
+        {
+            return OpenChannel("0");
+        }
+
+        /// <summary>
+        /// 打开通道：帧为 "$1"、通道、"000"、校验
+        /// </summary>
+        public string OpenChannel(string ch)
+        {
+            string sendstr = "$1" + ch + "000";
+            sendstr += GetXorResualt(sendstr);
+            serialPort.Write(sendstr);
+            Thread.Sleep(30);
+            strRend = new StringBuilder(sendstr);
+            return strRec.ToString();
+        }
+
+        /// <summary>
+        /// 关闭所有的通道：命令2，通道0表示所有通道
+        /// </summary>
+        public string CloseALLChannel()
+        {
+            return CloseChannel("0");
+        }
+
+        /// <summary>
+        /// 关闭通道：帧为 "$2"、通道、"000"、校验
+        /// </summary>
+        public string CloseChannel(string ch)
+        {
+            string sendstr = "$2" + ch + "000";
+            sendstr += GetXorResualt(sendstr);
+            serialPort.Write(sendstr);
+            Thread.Sleep(30);
+            strRend = new StringBuilder(sendstr);
+            return strRec.ToString();
+        }
+
+        /// <summary>
+        /// 读取各通道的开关状态：帧为 "$50000"、校验，返回控制器的回复
+        /// </summary>
+        public string GetONorOFF()
+        {
+            string sendstr = "$5" + "0" + "000";
+            sendstr += GetXorResualt(sendstr);
+            serialPort.Write(sendstr);
+            strRend = new StringBuilder(sendstr);
+            return Read();
+        }
+
+        /// <summary>
         /// Reads hex digits 3 to 5 of strRec; a short or non-hex reply gives "0".
         /// </summary>
         public string GetIntensity(string ch)

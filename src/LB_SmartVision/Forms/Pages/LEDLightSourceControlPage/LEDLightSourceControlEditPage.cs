@@ -390,7 +390,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                 rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("1", nupdSetValueCH1.Text)}\r\n");
                 // strRend is read after SetIntensity and kept under key "CH1". The grid's last
                 // column shows this only after the next Add, Save or Load.
-                LEDControlParams.SendData["CH1"] = controlSerialPort.strRend.ToString();
+                LEDControlParams.SendData.TryAdd("CH1", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH1"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
                 rtxtSend.ScrollToCaret();
@@ -408,7 +408,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             {
                 trackBarCH2.Value = Convert.ToInt32(nupdSetValueCH2.Text);
                 rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("2", nupdSetValueCH2.Text)}\r\n");
-                LEDControlParams.SendData["CH2"] = controlSerialPort.strRend.ToString();
+                LEDControlParams.SendData.TryAdd("CH2", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH2"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
                 rtxtSend.ScrollToCaret();
@@ -427,7 +427,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             {
                 trackBarCH3.Value = Convert.ToInt32(nupdSetValueCH3.Text);
                 rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("3", nupdSetValueCH3.Text)}\r\n");
-                LEDControlParams.SendData["CH3"] = controlSerialPort.strRend.ToString();
+                LEDControlParams.SendData.TryAdd("CH3", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH3"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
                 rtxtSend.ScrollToCaret();
@@ -446,7 +446,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             {
                 trackBarCH4.Value = Convert.ToInt32(nupdSetValueCH4.Text);
                 rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("4", nupdSetValueCH4.Text)}\r\n");
-                LEDControlParams.SendData["CH4"] = controlSerialPort.strRend.ToString();
+                LEDControlParams.SendData.TryAdd("CH4", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH4"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
                 rtxtSend.ScrollToCaret();
