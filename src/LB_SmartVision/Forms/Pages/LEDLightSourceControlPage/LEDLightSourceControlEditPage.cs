@@ -239,7 +239,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             }
             else
             {
-                cobDataBit.SelectedIndex = 1;
+                cobDataBit.SelectedIndex = 0;
                 // Index 1 is "19200" in the designer list.
                 cobBaudRate.SelectedIndex = 1;
             }
