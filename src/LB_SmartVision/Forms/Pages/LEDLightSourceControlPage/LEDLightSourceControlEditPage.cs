@@ -383,11 +383,11 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                 // Setting TrackBar.Value from code does not raise Scroll, so the slider and the
                 // number box do not call each other in a loop. Any exception here stops the
                 // remaining steps without a message.
-                trackBarCH1.Value = Convert.ToInt32(nupdSetValueCH1.Text);
+                trackBarCH1.Value = Convert.ToInt32(nupdSetValueCH1.Value);
                 // The channel goes as text "1" to "4" and the value as the box's text, 0 to 255 by
                 // the designer maximum. The return value of SetIntensity is shown in the receive
                 // box.
-                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("1", nupdSetValueCH1.Text)}\r\n");
+                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("1", nupdSetValueCH1.Value.ToString())}\r\n");
                 // strRend is read after SetIntensity and kept under key "CH1". The grid's last
                 // column shows this only after the next Add, Save or Load.
                 LEDControlParams.SendData.TryAdd("CH1", controlSerialPort.strRend.ToString());
@@ -406,8 +406,8 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         {
             try
             {
-                trackBarCH2.Value = Convert.ToInt32(nupdSetValueCH2.Text);
-                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("2", nupdSetValueCH2.Text)}\r\n");
+                trackBarCH2.Value = Convert.ToInt32(nupdSetValueCH2.Value);
+                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("2", nupdSetValueCH2.Value.ToString())}\r\n");
                 LEDControlParams.SendData.TryAdd("CH2", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH2"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
@@ -425,8 +425,8 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         {
             try
             {
-                trackBarCH3.Value = Convert.ToInt32(nupdSetValueCH3.Text);
-                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("3", nupdSetValueCH3.Text)}\r\n");
+                trackBarCH3.Value = Convert.ToInt32(nupdSetValueCH3.Value);
+                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("3", nupdSetValueCH3.Value.ToString())}\r\n");
                 LEDControlParams.SendData.TryAdd("CH3", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH3"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
@@ -444,8 +444,8 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         {
             try
             {
-                trackBarCH4.Value = Convert.ToInt32(nupdSetValueCH4.Text);
-                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("4", nupdSetValueCH4.Text)}\r\n");
+                trackBarCH4.Value = Convert.ToInt32(nupdSetValueCH4.Value);
+                rtxtReceive.AppendText($"{controlSerialPort.SetIntensity("4", nupdSetValueCH4.Value.ToString())}\r\n");
                 LEDControlParams.SendData.TryAdd("CH4", controlSerialPort.strRend.ToString());
                 rtxtSend.AppendText($"{LEDControlParams.SendData["CH4"]}\r\n");
                 rtxtSend.Select(rtxtSend.TextLength, 0);
