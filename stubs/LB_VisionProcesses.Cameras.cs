@@ -25,4 +25,99 @@ namespace LB_VisionProcesses.Cameras
         public abstract bool StartWith_HardTriggerModel(TriggerSource source);
         public abstract bool GetImageWithSoftTrigger(out Bitmap bitmap, int timeout = 1000);
     }
+
+    /// <summary>
+    /// A plain camera fed from a folder: each frame is the next image file (by name, in turn) of
+    /// ImageFolder, by default the folder named after the SN under Cameras\ in the program's
+    /// folder; an empty or missing folder gives a blank image of BlankSize. A soft trigger
+    /// delivers a frame at once (starting grabbing if needed); with a hardware line set, frames
+    /// come only when FireLine is called for that line while grabbing.
+    /// </summary>
+    public class FolderCamera : BaseCamera
+    {
+        private static readonly string[] Extensions = { ".bmp", ".png", ".jpg", ".jpeg", ".tif", ".tiff" };
+        private readonly object _lock = new object();
+        private int _next;
+
+        public string ImageFolder { get; set; }
+        public Size BlankSize { get; set; } = new Size(640, 480);
+        public TriggerMode TriggerMode { get; private set; } = TriggerMode.On;
+        public TriggerSource TriggerSource { get; private set; } = TriggerSource.Software;
+        public bool IsGrabbing { get; private set; }
+
+        public FolderCamera(string sn)
+        {
+            SN = sn;
+            ImageFolder = Path.Combine(Application.StartupPath, "Cameras", sn);
+        }
+
+        public override bool SetTriggerMode(TriggerMode mode, TriggerSource source)
+        {
+            lock (_lock) { TriggerMode = mode; TriggerSource = source; }
+            return true;
+        }
+
+        public override bool StartGrabbing()
+        {
+            lock (_lock) IsGrabbing = true;
+            return true;
+        }
+
+        public override bool StopGrabbing()
+        {
+            lock (_lock) IsGrabbing = false;
+            return true;
+        }
+
+        public override bool StartWith_HardTriggerModel(TriggerSource source)
+        {
+            lock (_lock) { TriggerMode = TriggerMode.On; TriggerSource = source; IsGrabbing = true; }
+            return true;
+        }
+
+        /// <summary>
+        /// Refused (false, no frame) while a hardware line is the trigger source.
+        /// </summary>
+        public override bool GetImageWithSoftTrigger(out Bitmap bitmap, int timeout = 1000)
+        {
+            lock (_lock)
+            {
+                bitmap = null;
+                if (TriggerMode == TriggerMode.On && TriggerSource != TriggerSource.Software) return false;
+                IsGrabbing = true;
+                bitmap = NextImage();
+            }
+            OnImageGrabbed(bitmap);
+            return true;
+        }
+
+        /// <summary>
+        /// A signal on a hardware line: delivers the next frame through ImageGrabbed if the camera
+        /// is grabbing with that line as its trigger; returns whether a frame went out.
+        /// </summary>
+        public bool FireLine(TriggerSource line)
+        {
+            Bitmap bitmap;
+            lock (_lock)
+            {
+                if (!IsGrabbing || TriggerMode != TriggerMode.On || TriggerSource != line || line == TriggerSource.Software) return false;
+                bitmap = NextImage();
+            }
+            OnImageGrabbed(bitmap);
+            return true;
+        }
+
+        private Bitmap NextImage()
+        {
+            string[] files = Directory.Exists(ImageFolder)
+                ? Directory.GetFiles(ImageFolder).Where(f => Extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
+                    .OrderBy(f => f, StringComparer.OrdinalIgnoreCase).ToArray()
+                : new string[0];
+            if (files.Length == 0) return new Bitmap(BlankSize.Width, BlankSize.Height);
+            string file = files[_next++ % files.Length];
+            using (var stream = new MemoryStream(File.ReadAllBytes(file)))
+            using (var image = Image.FromStream(stream))
+                return new Bitmap(image);
+        }
+    }
 }
