@@ -746,6 +746,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
             this.uiButtonCloseSoftGrab.TabIndex = 2;
             this.uiButtonCloseSoftGrab.Text = "暂停采集";
             this.uiButtonCloseSoftGrab.UseVisualStyleBackColor = false;
+            this.uiButtonCloseSoftGrab.Click += new System.EventHandler(this.uiButtonCloseSoftGrab_Click);
             // 
             // uiButtonHardGrabWithPLC
             // 

@@ -166,6 +166,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
             uiButtonCloseSoftGrab.TabIndex = 2;
             uiButtonCloseSoftGrab.Text = "暂停采集";
             uiButtonCloseSoftGrab.UseVisualStyleBackColor = false;
+            uiButtonCloseSoftGrab.Click += uiButtonCloseSoftGrab_Click;
             // 
             // uiButtonHardGrabWithPLC
             // 
