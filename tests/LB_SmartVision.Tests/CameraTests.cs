@@ -151,6 +151,8 @@ namespace LB_SmartVision.Tests
                 GlobalVar.currentCommunicators = current;
                 string productDir = Path.GetDirectoryName(GlobalVar.allMPlcDataPath);
                 if (Directory.Exists(productDir)) Directory.Delete(productDir, true);
+                string all = Path.GetDirectoryName(productDir);
+                if (Directory.Exists(all) && !Directory.EnumerateFileSystemEntries(all).Any()) Directory.Delete(all);
                 GlobalVar.strProductName = product;
             }
         }
