@@ -112,6 +112,28 @@ namespace LB_SmartVision.Tests
         }
 
         [Fact]
+        public void MainPageShowsOneTilePerLayoutWithAFlowAndDoubleClickTogglesFullScreen()
+        {
+            GlobalVar.dicProcesses.TryAdd("流程1", NewFlow("流程1"));
+            GlobalVar.dicLayout[0] = new Layout { Title = "图像0", ProcessName = "流程1" };
+            GlobalVar.dicLayout[1] = new Layout { Title = "图像1", ProcessName = "流程1" };
+            GlobalVar.dicLayout[2] = new Layout { Title = "图像2", ProcessName = "没有的流程" };
+            var page = new Forms.Pages.ProcessPage.AllProcessesPage();
+            Assert.Equal(new[] { "图像0", "图像1" }, page.dicProcessControls.Keys.OrderBy(k => k));
+
+            var tile = page.dicProcessControls["图像1"];
+            Size gridSize = tile.Size;
+            void DoubleClick() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(tile.Controls[0], new object[] { EventArgs.Empty });
+            DoubleClick();
+            Assert.Equal(tile.Parent.Size, tile.Size);
+            Assert.False(page.dicProcessControls["图像0"].Visible);
+            DoubleClick();
+            Assert.Equal(gridSize, tile.Size);
+            Assert.True(page.dicProcessControls["图像0"].Visible);
+        }
+
+        [Fact]
         public void FlowListRefusesDuplicateNamesAndKeepsTheLastFlow()
         {
             using (var form = new VisionForm())

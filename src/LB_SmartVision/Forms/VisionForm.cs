@@ -39,16 +39,11 @@ namespace LB_SmartVision.Forms
         partial void InitLEDLightSource();
         partial void InitUserManagement();
         partial void SaveProcesses();
-        partial void SaveDevices();
 
         /// <summary>
-        /// 保存当前产品的所有配置
+        /// 保存当前产品的流程和设置（设备在改动时已保存）
         /// </summary>
-        internal void SaveAll()
-        {
-            SaveProcesses();
-            SaveDevices();
-        }
+        internal void SaveAll() => SaveProcesses();
 
         /// <summary>
         /// 各页面的 LogInfo 都接到这里：显示在日志列表中并写入日志

@@ -1,5 +1,3 @@
-using Newtonsoft.Json;
-
 namespace LB_SmartVision.Forms.Pages.SettingPage
 {
     /// <summary>
@@ -45,18 +43,6 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
             return SaveToFile();
         }
 
-        public static bool SaveToFile()
-        {
-            try
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(GlobalVar.allCsvPath));
-                File.WriteAllText(GlobalVar.allCsvPath, JsonConvert.SerializeObject(GlobalVar.dicCsvSetting, Formatting.Indented));
-                return true;
-            }
-            catch
-            {
-                return false;
-            }
-        }
+        public static bool SaveToFile() => VisionForm.WriteJson(GlobalVar.allCsvPath, GlobalVar.dicCsvSetting);
     }
 }

@@ -1,5 +1,3 @@
-using Newtonsoft.Json;
-
 namespace LB_SmartVision.Forms.Pages.SettingPage
 {
     /// <summary>
@@ -50,18 +48,6 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
             LoadRows();
         }
 
-        public static bool SaveLayouts()
-        {
-            try
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(GlobalVar.allLayoutPath));
-                File.WriteAllText(GlobalVar.allLayoutPath, JsonConvert.SerializeObject(GlobalVar.dicLayout, Formatting.Indented));
-                return true;
-            }
-            catch
-            {
-                return false;
-            }
-        }
+        public static bool SaveLayouts() => VisionForm.WriteJson(GlobalVar.allLayoutPath, GlobalVar.dicLayout);
     }
 }
