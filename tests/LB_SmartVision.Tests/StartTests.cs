@@ -1,5 +1,4 @@
 using LB_SmartVision;
-using LB_SmartVisionCommon;
 using SolmeZaLoginUI;
 
 namespace LB_SmartVision.Tests
@@ -10,12 +9,23 @@ namespace LB_SmartVision.Tests
     public class StartTests
     {
         [Fact]
-        public void LoginAcceptsStoredAccountAndRefusesWrongPassword()
+        public void LoginRefusesAWrongPasswordThenAcceptsTheStoredAccount()
         {
-            UserManager.Instance.GetAllUsers(); // creates user_pt.users with admin/admin on first use
-            Assert.NotNull(UserManager.Instance.Login("admin", "admin"));
-            Assert.Null(UserManager.Instance.Login("admin", "wrong"));
-            Assert.Null(UserManager.Instance.Login("nobody", "admin"));
+            MainWindow login = MainWindow.InstanceLoginandConfirmation();
+            Assert.Same(login, MainWindow.InstanceLoginandConfirmation());
+            login.txtAccount.Text = "admin";
+            login.txtPassword.Text = "wrong";
+            var messages = MainWindowTests.WithDialogs(login.Login, f => MainWindowTests.Click(f, "OK"));
+            Assert.Single(messages);
+            Assert.False(login.correctUser);
+            Assert.True(login.isQuit);
+
+            login.txtPassword.Text = "admin";   // the account the user table is made with
+            login.Login();
+            Assert.True(login.correctUser);
+            Assert.False(login.isQuit);
+            Assert.Equal("admin", GlobalVar.strUserName);
+            login.closeLoginFrm();
         }
 
         [Fact]
