@@ -112,7 +112,7 @@ namespace LB_SmartVision.Tests
             string product = GlobalVar.strProductName, current = GlobalVar.currentCommunicators;
             GlobalVar.strProductName = sn;
             var plc = new SiemensLBS7(sn);
-            plc.CommunicatorConnections.Add("地址", "10.0.0.7");
+            plc.CommunicatorConnections.Add("地址", "127.0.0.1");
             plc.CommunicatorConnections.Add("端口", "1");
             Assert.True(plc.Connect());
             GlobalVar.dicCommunicators.TryAdd(sn, plc);
@@ -120,7 +120,7 @@ namespace LB_SmartVision.Tests
             GlobalVar.dicCameras.TryAdd(sn, new FolderCamera(sn));
             try
             {
-                var config = new PlcConfig { PlcIpAddress = "10.0.0.7" };
+                var config = new PlcConfig { PlcIpAddress = "127.0.0.1" };
                 config.Signals.Add(new SignalConfig { SignalName = "X", DbNumber = 1, ByteOffset = 0, DataType = "Real" });
                 config.Signals.Add(new SignalConfig { SignalName = "Run", DbNumber = 1, ByteOffset = 4, BitOffset = 1, DataType = "Bool" });
                 S7ConfigService.SaveConfig(config, GlobalVar.allMPlcDataPath + "\\" + sn + ".json");

@@ -115,7 +115,7 @@ namespace LB_SmartVision.Tests
                 {
                     Assert.Equal("TCP客户端", form.AddNewCommunicator(Link(new TCPClient("TCP客户端"), "127.0.0.1", port)));
                     Assert.Equal("TCP客户端1", form.AddNewCommunicator(Link(new TCPClient("TCP客户端"), "127.0.0.1", port)));
-                    var s7 = Link(new SiemensLBS7("西门子S7"), "192.168.0.1", "1");
+                    var s7 = Link(new SiemensLBS7("西门子S7"), "127.0.0.1", "1");
                     s7.CommunicatorConnections.Add("型号", S7.Net.CpuType.S71200);
                     form.AddNewCommunicator(s7);
                     form.RemoveCommunicator("TCP客户端1");
