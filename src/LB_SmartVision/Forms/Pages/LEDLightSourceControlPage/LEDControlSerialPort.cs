@@ -236,16 +236,11 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         }
 
         /// <summary>
-        /// 打开通道：帧为 "$1"、通道、"000"、校验
+        /// 打开通道：命令1
         /// </summary>
         public string OpenChannel(string ch)
         {
-            string sendstr = "$1" + ch + "000";
-            sendstr += GetXorResualt(sendstr);
-            serialPort.Write(sendstr);
-            Thread.Sleep(30);
-            strRend = new StringBuilder(sendstr);
-            return strRec.ToString();
+            return SwitchChannel("1", ch);
         }
 
         /// <summary>
@@ -257,11 +252,19 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         }
 
         /// <summary>
-        /// 关闭通道：帧为 "$2"、通道、"000"、校验
+        /// 关闭通道：命令2
         /// </summary>
         public string CloseChannel(string ch)
         {
-            string sendstr = "$2" + ch + "000";
+            return SwitchChannel("2", ch);
+        }
+
+        /// <summary>
+        /// 通道开关帧："$"、命令、通道、"000"、校验
+        /// </summary>
+        private string SwitchChannel(string command, string ch)
+        {
+            string sendstr = "$" + command + ch + "000";
             sendstr += GetXorResualt(sendstr);
             serialPort.Write(sendstr);
             Thread.Sleep(30);
