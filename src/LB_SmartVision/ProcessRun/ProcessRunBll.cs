@@ -229,7 +229,6 @@ namespace LB_SmartVision.ProcessRun
         public void UpdataInputsAndOutputs(string processName, IProcess process)
         {
             AttachDevices(process);
-            UpdateMappings(processName, process);
             SaveInputs();
             SaveOutputs();
             CompileMappings();
