@@ -2,7 +2,7 @@ using LB_SmartVision.Forms.Pages;
 using LB_SmartVision.Forms.Pages.ProcessPage;
 using LB_SmartVision.Forms.Pages.SettingPage;
 using LB_SmartVision.ProcessRun;
-using Newtonsoft.Json;
+using LB_SmartVisionCommon;
 using System.Collections.Concurrent;
 
 namespace LB_SmartVision.Forms
@@ -41,13 +41,13 @@ namespace LB_SmartVision.Forms
         /// </summary>
         internal static void LoadProcessFiles()
         {
-            foreach (string name in ReadJson<List<string>>(GlobalVar.allProcessConnectionStringPath) ?? new List<string>())
+            foreach (string name in ConfigManager<List<string>>.LoadConfig(GlobalVar.allProcessConnectionStringPath) ?? new List<string>())
                 if (!GlobalVar.dicProcesses.ContainsKey(name))
                     GlobalVar.dicProcesses.TryAdd(name, new ProcessRunBll(name, GlobalVar.dicCameras, GlobalVar.dicCommunicators));
-            GlobalVar.dicProcessSetting = ReadJson<ConcurrentDictionary<int, ConcurrentDictionary<string, string>>>(GlobalVar.allProcessSettingStringPath)
+            GlobalVar.dicProcessSetting = ConfigManager<ConcurrentDictionary<int, ConcurrentDictionary<string, string>>>.LoadConfig(GlobalVar.allProcessSettingStringPath)
                 ?? new ConcurrentDictionary<int, ConcurrentDictionary<string, string>>();
-            GlobalVar.dicLayout = ReadJson<ConcurrentDictionary<int, Layout>>(GlobalVar.allLayoutPath) ?? new ConcurrentDictionary<int, Layout>();
-            GlobalVar.dicCsvSetting = ReadJson<ConcurrentDictionary<string, CsvSetting>>(GlobalVar.allCsvPath) ?? new ConcurrentDictionary<string, CsvSetting>();
+            GlobalVar.dicLayout = ConfigManager<ConcurrentDictionary<int, Layout>>.LoadConfig(GlobalVar.allLayoutPath) ?? new ConcurrentDictionary<int, Layout>();
+            GlobalVar.dicCsvSetting = ConfigManager<ConcurrentDictionary<string, CsvSetting>>.LoadConfig(GlobalVar.allCsvPath) ?? new ConcurrentDictionary<string, CsvSetting>();
         }
 
         partial void SaveProcesses()
@@ -60,40 +60,12 @@ namespace LB_SmartVision.Forms
             CsvPage.SaveToFile();
         }
 
-        internal static bool SaveProcessList() => WriteJson(GlobalVar.allProcessConnectionStringPath, GlobalVar.dicProcesses.Keys.ToList());
+        internal static bool SaveProcessList() => ConfigManager<List<string>>.SaveConfig(GlobalVar.dicProcesses.Keys.ToList(), GlobalVar.allProcessConnectionStringPath);
 
         /// <summary>
         /// 把触发设置 GlobalVar.dicProcessSetting 写入当前产品的 A_ProcessSettings.json
         /// </summary>
-        public static bool SaveAllProcessSetting() => WriteJson(GlobalVar.allProcessSettingStringPath, GlobalVar.dicProcessSetting);
-
-        internal static T ReadJson<T>(string path) where T : class
-        {
-            try
-            {
-                return File.Exists(path) ? JsonConvert.DeserializeObject<T>(File.ReadAllText(path)) : null;
-            }
-            catch (Exception ex)
-            {
-                LB_SmartVisionCommon.AsyncLogHelper.Error($"读取{path}失败:{ex.Message}");
-                return null;
-            }
-        }
-
-        internal static bool WriteJson(string path, object value)
-        {
-            try
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllText(path, JsonConvert.SerializeObject(value, Formatting.Indented));
-                return true;
-            }
-            catch (Exception ex)
-            {
-                LB_SmartVisionCommon.AsyncLogHelper.Error($"保存{path}失败:{ex.Message}");
-                return false;
-            }
-        }
+        public static bool SaveAllProcessSetting() => ConfigManager<ConcurrentDictionary<int, ConcurrentDictionary<string, string>>>.SaveConfig(GlobalVar.dicProcessSetting, GlobalVar.allProcessSettingStringPath);
 
         private void DicProcesses_DictionaryChanged(object sender, DictionaryChangedEventArgs<string, ProcessRunBll> e)
         {

@@ -1,3 +1,6 @@
+using LB_SmartVisionCommon;
+using System.Collections.Concurrent;
+
 namespace LB_SmartVision.Forms.Pages.SettingPage
 {
     /// <summary>
@@ -33,6 +36,6 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
             return SaveToFile();
         }
 
-        public static bool SaveToFile() => VisionForm.WriteJson(GlobalVar.allCsvPath, GlobalVar.dicCsvSetting);
+        public static bool SaveToFile() => ConfigManager<ConcurrentDictionary<string, CsvSetting>>.SaveConfig(GlobalVar.dicCsvSetting, GlobalVar.allCsvPath);
     }
 }

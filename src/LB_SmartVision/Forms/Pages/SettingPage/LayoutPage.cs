@@ -1,3 +1,6 @@
+using LB_SmartVisionCommon;
+using System.Collections.Concurrent;
+
 namespace LB_SmartVision.Forms.Pages.SettingPage
 {
     /// <summary>
@@ -38,6 +41,6 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
 
         internal override bool SaveRows() => SaveLayouts();
 
-        public static bool SaveLayouts() => VisionForm.WriteJson(GlobalVar.allLayoutPath, GlobalVar.dicLayout);
+        public static bool SaveLayouts() => ConfigManager<ConcurrentDictionary<int, Layout>>.SaveConfig(GlobalVar.dicLayout, GlobalVar.allLayoutPath);
     }
 }
