@@ -24,19 +24,7 @@ namespace LB_SmartVision.Tests
         private static string ClickThroughMessageBox(Form form, string handler)
         {
             string caption = null;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList())
-                    {
-                        caption = f.Text;
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                Click(form, handler);
-            }
+            MainWindowTests.WithDialogs(() => Click(form, handler), f => { caption = f.Text; f.Close(); });
             return caption;
         }
 
