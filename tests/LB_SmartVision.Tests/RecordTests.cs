@@ -122,6 +122,7 @@ namespace LB_SmartVision.Tests
                 Assert.True(LB_SqlCommand.CopyDatabaseData(Server, db, copy));
                 Assert.Equal("a", LB_SqlCommand.FindValueFromIndexName("t", "Index1", "1", "Name", Server + "Database=" + copy + ";"));
                 Assert.False(LB_SqlCommand.CopyDatabaseData(Server, db, copy)); // the target table exists already
+                LB_SmartVisionCommon.UserManager.Instance.GetAllUsers(); // user_pt, which GetUserDatabases connects to, is made at first use as at login
                 Assert.Contains(db, LB_SqlCommand.GetUserDatabases());
             }
             finally
