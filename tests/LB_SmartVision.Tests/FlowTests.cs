@@ -127,13 +127,42 @@ namespace LB_SmartVision.Tests
         }
 
         [Fact]
-        public void BranchWithoutATrueOutputFailsTheFlow()
+        public void BranchWithoutATrueOutputFailsTheFlowAndTakesNoBranch()
         {
             var bll = BuildFlow("流程3");
             bll.GetSteps()["分支1"].Params.Outputs["Branch1"] = false;
             Assert.False(bll.Run());
+            Assert.False(bll.Result);
             Assert.Equal("[分支1]无满足条件的分支", bll.Msg);
+            Assert.False(bll.nodesControl.AllNodes().First(n => n.Text == "延时1").HasRun);
             Assert.False(bll.nodesControl.AllNodes().First(n => n.Text == "单图像处理工具1").HasRun);
+        }
+
+        [Fact]
+        public void BranchFailureKeepsTheEarlierReasons()
+        {
+            var bll = BuildFlow("流程7");
+            bll.GetSteps()["相机取图1"].Params.Inputs["相机名称"] = "nope";
+            bll.GetSteps()["分支1"].Params.Outputs["Branch1"] = false;
+            Assert.False(bll.Run());
+            Assert.Equal("[相机取图1]相机[nope]不存在[分支1]无满足条件的分支", bll.Msg);
+        }
+
+        [Fact]
+        public void ImageIsNotComposedWhileTheFlowRuns()
+        {
+            var bll = BuildFlow("流程8");   // Branch0 → 延时1, then 相机取图2 fails
+            Menu(bll, new[] { "分支1" }, "添加节点", "相机", "相机取图");
+            bll.GetSteps()["相机取图2"].Params.Inputs["相机名称"] = "nope";
+            bll.GetSteps()["延时1"].Params.Inputs["延时"] = 500;
+            bll.GetSteps()["分支1"].Params.Outputs["Branch0"] = true;
+            bll.Run();   // leaves images to compose
+            var run = Task.Run(() => bll.Run());
+            for (int i = 0; i < 200 && !bll.Context.bRuning; i++) Thread.Sleep(5);
+            Assert.False(bll.GetImage(out _, out _));
+            Assert.False(run.Result);
+            Assert.Equal("[相机取图2]相机[nope]不存在", bll.Msg);
+            Assert.True(bll.GetImage(out _, out _));
         }
 
         [Fact]

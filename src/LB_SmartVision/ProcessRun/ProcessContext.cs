@@ -675,8 +675,8 @@ namespace LB_SmartVision.ProcessRun
             try
             {
                 string processName = node.Text;
-                // "-1" stays only when no branch is selected. RunNodeAsync below first sets it to
-                // "0".
+                // "-1" means no branch is selected; RunNodeAsync below sets it to "0", so it is set
+                // back when no Branch output is true.
                 node.BranchIndex = "-1";
                 node.Result = true;
                 // Only a ScriptTool can drive a branch. Any other process, or a missing one, fails
@@ -700,9 +700,7 @@ namespace LB_SmartVision.ProcessRun
                             if (!item.Result)
                             {
                                 node.Result = false; this.Result = false;
-                                // This replaces Msg rather than appending to it, so messages
-                                // gathered earlier in the run are dropped.
-                                Msg = $"[{processName}]" + item.Msg;
+                                Msg += $"[{processName}]" + item.Msg;
                             }
 
                             for (int i = 0; i < item.Params.Outputs.Count; i++)
@@ -718,13 +716,13 @@ namespace LB_SmartVision.ProcessRun
                                 }
                             }
 
-                            node.Result = false; this.Result = false;
-                            Msg = $"[{processName}]无满足条件的分支";
+                            node.BranchIndex = "-1"; node.Result = false; this.Result = false;
+                            Msg += $"[{processName}]无满足条件的分支";
                         }
                         else
                         {
                             node.Result = false; this.Result = false;
-                            Msg = $"[{processName}]分支数量不为2";
+                            Msg += $"[{processName}]分支数量不为2";
                         }
                     }
                 }
@@ -776,7 +774,7 @@ namespace LB_SmartVision.ProcessRun
                                 if (!item.Result)
                                 {
                                     node.Result = false; this.Result = false;
-                                    Msg = $"[{processName}]" + item.Msg;
+                                    Msg += $"[{processName}]" + item.Msg;
                                 }
 
                                 for (int i = 0; i < item.Params.Outputs.Count; i++)
@@ -788,13 +786,13 @@ namespace LB_SmartVision.ProcessRun
                                     }
                                 }
 
-                                node.Result = false; this.Result = false;
-                                Msg = $"[{processName}]无满足条件的分支";
+                                node.BranchIndex = "-1"; node.Result = false; this.Result = false;
+                                Msg += $"[{processName}]无满足条件的分支";
                             }
                             else
                             {
                                 node.Result = false; this.Result = false;
-                                Msg = $"[{processName}]多分支数量小于1";
+                                Msg += $"[{processName}]多分支数量小于1";
                             }
                         }
                     }

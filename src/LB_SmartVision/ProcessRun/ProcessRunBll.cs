@@ -76,12 +76,24 @@ namespace LB_SmartVision.ProcessRun
                 InputImage = steps.FirstOrDefault(s => context.dicContext.TryGetValue(s, out IProcess p) && p.OutputImage != null) ?? string.Empty,
                 RecordImage = string.Join(";", steps)
             };
-            return context.GetImage(layout, out InputImage, out RecordImage);
+            return GetImage(layout, out InputImage, out RecordImage);
         }
 
+        /// <summary>
+        /// 流程运行中（另一线程持有 Run 的锁）不合成，返回 false：合成会改写运行中的 Msg；不等锁，界面线程不会被卡住
+        /// </summary>
         public bool GetImage(Layout layout, out HObject InputImage, out HObject RecordImage)
         {
-            return context.GetImage(layout, out InputImage, out RecordImage);
+            InputImage = RecordImage = null;
+            if (!Monitor.TryEnter(this)) return false;
+            try
+            {
+                return context.GetImage(layout, out InputImage, out RecordImage);
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
 
         /// <summary>
