@@ -80,6 +80,63 @@ namespace LB_SmartVision.Tests
             Assert.Equal("$5000011", await reply);
         }
 
+        static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+
+        /// <summary>The 光源控制配置 page shown in a form; its port list gets the given ports.</summary>
+        static LEDLightSourceControlEditPage ShowPage(Form form, params string[] ports)
+        {
+            var page = new LEDLightSourceControlEditPage { Dock = DockStyle.Fill };
+            form.Controls.Add(page);
+            form.Show();
+            Field<ComboBox>(page, "cobPortName").Items.AddRange(ports);
+            return page;
+        }
+
+        [Fact]
+        public void PageStatusFollowsOpenAndClose()
+        {
+            led.ClosePort();
+            using var form = new Form();
+            var page = ShowPage(form, $"{dir}/a");
+            Field<ComboBox>(page, "cobPortName").SelectedItem = $"{dir}/a";
+            Field<Button>(page, "btnOpenPort").PerformClick();
+            Assert.Equal("状态：已打开", Field<Label>(page, "lbStatus").Text);
+            Field<Button>(page, "btnClosePort").PerformClick();
+            Assert.Equal("状态：已关闭", Field<Label>(page, "lbStatus").Text);
+        }
+
+        [Fact]
+        public void PageKeepsTheSettingsOfEachAddedPortApart()
+        {
+            string applicationPath = GlobalVar.strApplicationPath;
+            GlobalVar.strApplicationPath = dir + "/";
+            try
+            {
+                using var form = new Form();
+                var page = ShowPage(form, "/dev/ttyUSB12", "/dev/ttyS0");
+                void Add(string port, string baud, string parity, string stop)
+                {
+                    Field<ComboBox>(page, "cobPortName").SelectedItem = port;
+                    Field<ComboBox>(page, "cobBaudRate").SelectedItem = baud;
+                    Field<ComboBox>(page, "cobParityBit").SelectedItem = parity;
+                    Field<ComboBox>(page, "cobStopBit").SelectedItem = stop;
+                    Field<Button>(page, "btnSerialPortAdd").PerformClick();
+                }
+                Add("/dev/ttyUSB12", "9600", "None", "One");
+                Add("/dev/ttyS0", "115200", "Even", "Two");
+
+                var saved = ConfigManager<Dictionary<string, LEDControlParams>>.LoadConfig(GlobalVar.AllSerialPortPath);
+                Assert.Equal((9600, Parity.None, StopBits.One), (saved["/dev/ttyUSB12"].BaudRate, saved["/dev/ttyUSB12"].Parity, saved["/dev/ttyUSB12"].StopBit));
+                Assert.Equal((115200, Parity.Even, StopBits.Two), (saved["/dev/ttyS0"].BaudRate, saved["/dev/ttyS0"].Parity, saved["/dev/ttyS0"].StopBit));
+            }
+            finally
+            {
+                GlobalVar.dicSerialPort = new();
+                GlobalVar.strApplicationPath = applicationPath;
+            }
+        }
+
         [Fact]
         public void XorChecksumIsUnpaddedHex()
         {

@@ -52,6 +52,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                 serialPort.DiscardInBuffer();
                 if (strInfo != "")
                 {
+                    strRec = new StringBuilder(strInfo);
                     _SerialProtDataReceived(strInfo);
                 }
             }
@@ -186,7 +187,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             sendstr += GetXorResualt(sendstr);
             serialPort.Write(sendstr);
             Thread.Sleep(30);
-            // The return value is strRec as it already is; this method does not fill it.
+            // The return value is strRec, the last reply that serialPort_DataReceived stored.
             strRend = new StringBuilder(sendstr);
             return strRec.ToString();
         }
@@ -285,7 +286,8 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
         }
 
         /// <summary>
-        /// Reads hex digits 3 to 5 of strRec; a short or non-hex reply gives "0".
+        /// Reads hex digits 3 to 5 of strRec (the last reply, stored by serialPort_DataReceived); a
+        /// short or non-hex reply gives "0".
         /// </summary>
         public string GetIntensity(string ch)
         {

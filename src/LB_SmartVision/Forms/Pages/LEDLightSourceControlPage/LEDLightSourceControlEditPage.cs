@@ -7,6 +7,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using LB_SmartVisionCommon;
+using Newtonsoft.Json;
 
 namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
 {
@@ -37,12 +38,25 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             dataGridView1.MaximumSize = new Size(0, 0);
         }
 
+        /// <summary>
+        /// 控制器的回复显示在接收框（回复在串口线程上到达）
+        /// </summary>
         private void ControlSerialPort_serialProtDataReceived(string strInfo)
         {
+            OnUIThread(() => rtxtReceive.AppendText($"{strInfo}\r\n"));
         }
 
+        /// <summary>
+        /// 串口打开或关闭后显示在状态栏
+        /// </summary>
         private void ControlSerialPort_serialProtStatus(bool status)
         {
+            OnUIThread(() => lbStatus.Text = "状态：" + (status ? "已打开" : "已关闭"));
+        }
+
+        private void OnUIThread(Action action)
+        {
+            if (InvokeRequired) BeginInvoke(action); else action();
         }
 
         /// <summary>
@@ -72,13 +86,15 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             {
                 // The dictionary holds at most one entry per port name. A second Add for the same
                 // port overwrites that entry.
+                // A copy goes under the key: the page keeps changing its own settings object.
+                LEDControlParams saved = JsonConvert.DeserializeObject<LEDControlParams>(JsonConvert.SerializeObject(LEDControlParams));
                 if (!GlobalVar.dicSerialPort.ContainsKey(LEDControlParams.PortName))
                 {
-                    GlobalVar.dicSerialPort.TryAdd(LEDControlParams.PortName, LEDControlParams);
+                    GlobalVar.dicSerialPort.TryAdd(LEDControlParams.PortName, saved);
                 }
                 else
                 {
-                    GlobalVar.dicSerialPort[LEDControlParams.PortName] = LEDControlParams;
+                    GlobalVar.dicSerialPort[LEDControlParams.PortName] = saved;
                 }
 
                 ConfigManager<Dictionary<string, LEDControlParams>>.SaveConfig(GlobalVar.dicSerialPort, GlobalVar.AllSerialPortPath);
@@ -103,13 +119,15 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                 // This is the only difference from Add: the serial port object also receives these
                 // settings.
                 controlSerialPort.LEDControlParams = this.LEDControlParams;
+                // A copy goes under the key: the page keeps changing its own settings object.
+                LEDControlParams saved = JsonConvert.DeserializeObject<LEDControlParams>(JsonConvert.SerializeObject(LEDControlParams));
                 if (!GlobalVar.dicSerialPort.ContainsKey(LEDControlParams.PortName))
                 {
-                    GlobalVar.dicSerialPort.TryAdd(LEDControlParams.PortName, LEDControlParams);
+                    GlobalVar.dicSerialPort.TryAdd(LEDControlParams.PortName, saved);
                 }
                 else
                 {
-                    GlobalVar.dicSerialPort[LEDControlParams.PortName] = LEDControlParams;
+                    GlobalVar.dicSerialPort[LEDControlParams.PortName] = saved;
                 }
 
                 ConfigManager<Dictionary<string, LEDControlParams>>.SaveConfig(GlobalVar.dicSerialPort, GlobalVar.AllSerialPortPath);
