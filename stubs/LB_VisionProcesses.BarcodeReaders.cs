@@ -157,7 +157,9 @@ namespace LB_VisionProcesses.BarcodeReaders
         /// <summary>
         /// The code's box: the rectangle around ZXing's result points (finder centres, or the two ends
         /// of the scanned row of a 1D code), grown on each side while the next line still holds a dark
-        /// pixel, so it stops at the code's light quiet zone.
+        /// pixel, so it stops at the code's light quiet zone. A 1D code's bars have light gaps between
+        /// them: sideways it grows over any gap no wider than the widest one on its scanned row, which
+        /// is narrower than a quiet zone.
         /// </summary>
         private static Point[] Corners(ZXing.ResultPoint[] points, byte[] dark, int w, int h)
         {
@@ -165,16 +167,20 @@ namespace LB_VisionProcesses.BarcodeReaders
             var pts = points.Where(p => p != null).ToArray();
             int l = Clamp((int)pts.Min(p => p.X), w), r = Clamp((int)pts.Max(p => p.X), w);
             int t = Clamp((int)pts.Min(p => p.Y), h), b = Clamp((int)pts.Max(p => p.Y), h);
+            int gap = 0;
+            if (t == b) for (int x = l, run = 0; x <= r; x++) gap = Math.Max(gap, run = dark[t * w + x] == 1 ? 0 : run + 1);
             bool Row(int y) { for (int x = l; x <= r; x++) if (dark[y * w + x] == 1) return true; return false; }
             bool Col(int x) { for (int y = t; y <= b; y++) if (dark[y * w + x] == 1) return true; return false; }
+            // the next column with a dark pixel within gap + 1 columns in direction dir, or x itself
+            int Next(int x, int dir) { for (int c = x + dir; c >= 0 && c < w && Math.Abs(c - x) <= gap + 1; c += dir) if (Col(c)) return c; return x; }
             bool grown = true;
             while (grown)
             {
                 grown = false;
                 if (t > 0 && Row(t - 1)) { t--; grown = true; }
                 if (b < h - 1 && Row(b + 1)) { b++; grown = true; }
-                if (l > 0 && Col(l - 1)) { l--; grown = true; }
-                if (r < w - 1 && Col(r + 1)) { r++; grown = true; }
+                if (Next(l, -1) != l) { l = Next(l, -1); grown = true; }
+                if (Next(r, 1) != r) { r = Next(r, 1); grown = true; }
             }
             return new[] { new Point(l, t), new Point(r, t), new Point(r, b), new Point(l, b) };
         }

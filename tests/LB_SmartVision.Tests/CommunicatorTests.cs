@@ -118,7 +118,10 @@ namespace LB_SmartVision.Tests
                     var s7 = Link(new SiemensLBS7("西门子S7"), "127.0.0.1", "1");
                     s7.CommunicatorConnections.Add("型号", S7.Net.CpuType.S71200);
                     form.AddNewCommunicator(s7);
+                    var menu = (ToolStripMenuItem)form.menuMain.Items.Cast<ToolStripItem>().First(i => i.Text == "通讯");
+                    ((ToolStripMenuItem)menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "TCP客户端1")).DropDownItems[0].PerformClick(); // 打开
                     form.RemoveCommunicator("TCP客户端1");
+                    Application.OpenForms.OfType<Forms.Pages.CommunicatorPage.CommunicatorForm>().Single().Close(); // raises CommunicatorChanged
                     Assert.False(GlobalVar.dicCommunicators.ContainsKey("TCP客户端1"));
                 }
                 GlobalVar.dicCommunicators.Clear();

@@ -131,6 +131,10 @@ namespace LB_SmartVision.Tests
             DoubleClick();
             Assert.Equal(gridSize, tile.Size);
             Assert.True(page.dicProcessControls["图像0"].Visible);
+
+            GlobalVar.dicLayout[1].ProcessName = "没有的流程";
+            page.InitVisionUI();
+            Assert.Equal(new[] { "图像0" }, page.dicProcessControls.Keys);
         }
 
         [Fact]

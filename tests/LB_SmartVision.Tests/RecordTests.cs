@@ -95,7 +95,10 @@ namespace LB_SmartVision.Tests
                 Assert.Equal("b", Name(2));
                 Assert.True(LB_SqlCommand.UpdateValueFromIndexName("t", "b", "bb", "Name", conn));
                 Assert.False(LB_SqlCommand.UpdateValueFromIndexName("t", "zz", "y", "Name", conn));
-                Assert.True(LB_SqlCommand.DeleteRowFromIndexName("t", "Index1", "2", conn + "Allow User Variables=true;"));
+                string defaultConnection = LB_SqlCommand.ConnectionString;
+                LB_SqlCommand.ConnectionString = defaultConnection.Replace("Database=product_mes;", "Database=" + db + ";");
+                try { Assert.True(LB_SqlCommand.DeleteRowFromIndexName("t", "Index1", "2")); } // the default connection string allows its @row_number
+                finally { LB_SqlCommand.ConnectionString = defaultConnection; }
                 Assert.Equal(new[] { "a", "c", "d", "" }, new[] { Name(1), Name(2), Name(3), Name(4) }); // renumbered 1..n
 
                 Assert.True(LB_SqlCommand.RenameTable("t", "t2", conn));

@@ -120,8 +120,12 @@ namespace LB_SmartVision.Forms
             LogInfo($"通讯[{name}]已删除", LogInfoType.INFO);
         }
 
+        /// <summary>
+        /// 只保存仍在 dicCommunicators 中的通讯（已删除的通讯关闭窗口时不再写回）
+        /// </summary>
         private void SaveCommunicator(BaseCommunicator communicator)
         {
+            if (!GlobalVar.dicCommunicators.TryGetValue(communicator.CommunicatorName, out BaseCommunicator kept) || kept != communicator) return;
             var values = new Dictionary<string, string> { ["类型"] = communicator.GetType().FullName };
             foreach (string key in communicator.CommunicatorConnections.Keys)
                 values[key] = communicator.CommunicatorConnections[key]?.ToString();

@@ -576,6 +576,6 @@ namespace LB_SmartVision.SQL
         /// The default for every helper that receives an empty connection string. It is public and
         /// mutable, so reassigning it redirects all of them.
         /// </summary>
-        public static string ConnectionString = "Server=localhost;Database=product_mes;Uid=root;Pwd=root;";
+        public static string ConnectionString = "Server=localhost;Database=product_mes;Uid=root;Pwd=root;Allow User Variables=true;";
     }
 }

@@ -50,14 +50,14 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
         {
             //移除界面不再显示的图像UI（因图像名被删除等原因）
             List<string> titles = dicProcessControls.Keys.ToList();
-            // Drops controls whose title is no longer in dicLayout. The handler is detached before
-            // removal.
+            // Drops controls whose title is no longer in dicLayout, or whose layout's flow is gone,
+            // as the count below skips them. The handler is detached before removal.
             foreach (var t in titles)
             {
                 bool pass = false;
                 foreach (var l in GlobalVar.dicLayout.Values)
                 {
-                    if (l.Title == t)
+                    if (l.Title == t && GlobalVar.dicProcesses.ContainsKey(l.ProcessName))
                     {
                         pass = true;
                         break;
