@@ -28,8 +28,8 @@ namespace LB_VisionProcesses.Cameras
 
     /// <summary>
     /// A plain camera fed from a folder: each frame is the next image file (by name, in turn) of
-    /// ImageFolder, by default the folder named after the SN under Cameras\ in the program's
-    /// folder; an empty or missing folder gives a blank image of BlankSize. A soft trigger
+    /// ImageFolder, by default the folder named after the SN under DevicesPath (Cameras\ in the
+    /// program's folder); an empty or missing folder gives a blank image of BlankSize. A soft trigger
     /// delivers a frame at once (starting grabbing if needed); with a hardware line set, frames
     /// come only when FireLine is called for that line while grabbing.
     /// </summary>
@@ -45,10 +45,21 @@ namespace LB_VisionProcesses.Cameras
         public TriggerSource TriggerSource { get; private set; } = TriggerSource.Software;
         public bool IsGrabbing { get; private set; }
 
+        public static string DevicesPath { get; set; } = Path.Combine(Application.StartupPath, "Cameras");
+
         public FolderCamera(string sn)
         {
             SN = sn;
-            ImageFolder = Path.Combine(Application.StartupPath, "Cameras", sn);
+            ImageFolder = Path.Combine(DevicesPath, sn);
+        }
+
+        /// <summary>
+        /// The cameras that are there: the SN of each subfolder of DevicesPath, sorted.
+        /// </summary>
+        public static List<string> GetDeviceList()
+        {
+            if (!Directory.Exists(DevicesPath)) return new List<string>();
+            return Directory.GetDirectories(DevicesPath).Select(Path.GetFileName).OrderBy(s => s).ToList();
         }
 
         public override bool SetTriggerMode(TriggerMode mode, TriggerSource source)

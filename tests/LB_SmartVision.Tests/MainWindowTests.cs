@@ -3,6 +3,8 @@ using LB_SmartVision.Forms.Pages.SettingPage;
 using LB_SmartVision.ProcessRun;
 using LB_VisionControls;
 using LB_VisionControls.Forms;
+using LB_VisionProcesses.Cameras;
+using LB_SmartVisionCommon;
 using System.Collections.Concurrent;
 
 namespace LB_SmartVision.Tests
@@ -35,6 +37,8 @@ namespace LB_SmartVision.Tests
             GlobalVar.dicProcessSetting.Clear();
             GlobalVar.dicLayout.Clear();
             GlobalVar.dicCsvSetting.Clear();
+            GlobalVar.dicCameras.Clear();
+            GlobalVar.allCamerasConnectionString.Clear();
         }
 
         private static ProcessRunBll NewFlow(string name) => new ProcessRunBll(name, GlobalVar.dicCameras, GlobalVar.dicCommunicators);
@@ -135,6 +139,31 @@ namespace LB_SmartVision.Tests
             GlobalVar.dicLayout[1].ProcessName = "没有的流程";
             page.InitVisionUI();
             Assert.Equal(new[] { "图像0" }, page.dicProcessControls.Keys);
+        }
+
+        [Fact]
+        public void CameraListedByTheLibraryIsAddedSavedAndBackAtStart()
+        {
+            string devicesPath = FolderCamera.DevicesPath;
+            FolderCamera.DevicesPath = Path.Combine(folder, "Cameras");
+            Directory.CreateDirectory(Path.Combine(FolderCamera.DevicesPath, "CAM1"));
+            try
+            {
+                using (var form = new VisionForm())
+                {
+                    var cameras = (ToolStripMenuItem)form.menuMain.Items.Cast<ToolStripItem>().First(i => i.Text == "相机");
+                    var add = (ToolStripMenuItem)cameras.DropDownItems[0];
+                    add.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "CAM1").PerformClick();
+                    Assert.IsType<FolderCamera>(GlobalVar.dicCameras["CAM1"]);
+                    Assert.Contains(cameras.DropDownItems.Cast<ToolStripItem>(), i => i.Text == "CAM1");
+                    Assert.Empty(add.DropDownItems); // an added camera is not listed again
+                    Assert.Equal("CAM1", ConfigManager<Dictionary<string, string>>.LoadConfig(GlobalVar.allCamerasConnectionStringPath)["CAM1"]);
+                }
+                Reset();
+                using (new VisionForm())
+                    Assert.Equal(new[] { "CAM1" }, GlobalVar.dicCameras.Keys);
+            }
+            finally { FolderCamera.DevicesPath = devicesPath; }
         }
 
         [Fact]
