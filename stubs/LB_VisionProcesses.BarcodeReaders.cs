@@ -179,8 +179,9 @@ namespace LB_VisionProcesses.BarcodeReaders
                 grown = false;
                 if (t > 0 && Row(t - 1)) { t--; grown = true; }
                 if (b < h - 1 && Row(b + 1)) { b++; grown = true; }
-                if (Next(l, -1) != l) { l = Next(l, -1); grown = true; }
-                if (Next(r, 1) != r) { r = Next(r, 1); grown = true; }
+                int nl = Next(l, -1), nr = Next(r, 1);
+                if (nl != l) { l = nl; grown = true; }
+                if (nr != r) { r = nr; grown = true; }
             }
             return new[] { new Point(l, t), new Point(r, t), new Point(r, b), new Point(l, b) };
         }
