@@ -78,6 +78,8 @@ namespace LB_SmartVision.Tests
                 Click(form, "uiButtonIncreaseX_Click");
                 Click(form, "uiButtonDecreaseY_Click");
                 Click(form, "uiButtonDecreasePitchAngle_Click");
+                ((TextBox)Field(form, "textBoxZPosition")).Text = ""; // an emptied step box moves nothing
+                Click(form, "uiButtonIncreaseZ_Click");
                 Assert.Equal(10f, form.XPositionDt);
                 Assert.Equal(-2f, form.YPositionDt);
                 Assert.Equal(-3f, form.AnglePositionDt);
@@ -116,7 +118,15 @@ namespace LB_SmartVision.Tests
                 {
                     var table = (DataTable)Field(form, "signalTable");
                     Assert.Equal("DB1.DB0.0", table.Rows[0]["Address"]);
-                    table.Rows[0]["Value"] = "12.5";
+                    form.Show();
+                    // The table is built again on the shown form, as after 配置地址 (Mono rebuilds the columns at Show).
+                    form.GetType().GetMethod("LoadConfigAndSetupGrid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    table = (DataTable)Field(form, "signalTable");
+                    var grid = (DataGridView)Field(form, "dgvSignals");
+                    grid.CurrentCell = grid.Rows[0].Cells["Value"];
+                    Assert.True(grid.BeginEdit(false)); // the value is typed into the grid
+                    grid.EditingControl.Text = "12.5";
+                    grid.EndEdit();
                     table.Rows[1]["Value"] = "1";
                     Assert.Equal("写入结果", ClickThroughMessageBox(form, "btnOneClickSetting_Click"));
                     table.Rows[0]["Value"] = table.Rows[1]["Value"] = "";

@@ -1,7 +1,10 @@
 using System.Collections.Concurrent;
+using System.ComponentModel;
+using System.Data;
 using System.Net;
 using System.Net.Sockets;
 using LB_SmartVision.Forms;
+using LB_SmartVision.Forms.Pages.CommunicatorPage;
 using LB_VisionProcesses.Communicators;
 using LB_VisionProcesses.Communicators.SiemensS7;
 using LB_VisionProcesses.Communicators.Tcom;
@@ -99,6 +102,68 @@ namespace LB_SmartVision.Tests
             Assert.Equal((short)-1234, plc.ReadSignal(new SignalConfig { Area = "DB", DbNumber = 5, ByteOffset = 6, DataType = "Int" }));
 
             Assert.False(Link(new SiemensLBS7("bad"), "not-an-ip", "1").Connect());
+        }
+
+        private static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
+
+        [Fact]
+        public void CreateDialogLeavesEveryTypeSelectableAfterAFailedTest()
+        {
+            using var form = new CreateCommunicatorForm();
+            form.Show();
+            Field<RadioButton>(form, "rButtonTCPClient").Checked = true;
+            Field<TextBox>(form, "uiIPTextBox").Text = "127.0.0.1";
+            Field<TextBox>(form, "uiTextBoxPort").Text = FreePort().ToString(); // nobody listens
+            var messages = MainWindowTests.WithDialogs(() => Field<Button>(form, "uiButtonTest").PerformClick(), f => f.Close());
+            Assert.Single(messages); // 初始化通讯口失败
+            Assert.False(Field<Button>(form, "uiButtonCreate").Enabled);
+            foreach (string type in new[] { "rButtonUART", "rButtonTCPServer", "rButtonTCPClient", "rButtonS7" })
+                Assert.True(Field<RadioButton>(form, type).Enabled, type);
+        }
+
+        [Fact]
+        public void ConsoleRuleSendReportsATokenThatIsNotHex()
+        {
+            var port = Link(new UARTPort("串口"), "/dev/null", "9600");
+            using var form = new Forms.Pages.CommunicatorPage.CommunicatorForm(port, "串口");
+            form.Show();
+            Field<TextBox>(form, "txtSendMsg").Text = "01 GG";
+            Field<Button>(form, "btnRuleSend").PerformClick();
+            Assert.NotEmpty(Field<TextBox>(form, "txtReceiveMsg").Text);
+        }
+
+        [Fact]
+        public void S7WindowReadsTheSignalOfTheSelectedRowWhenTheGridIsSorted()
+        {
+            string oldPath = GlobalVar.strApplicationPath;
+            GlobalVar.strApplicationPath = Path.Combine(Path.GetTempPath(), "s7_" + Guid.NewGuid().ToString("N")) + "/";
+            var plc = Link(new SiemensLBS7("plc"), "127.0.0.1", "1");
+            var a = new SignalConfig { SignalName = "A", DbNumber = 77, ByteOffset = 0, DataType = "Int" };
+            var b = new SignalConfig { SignalName = "B", DbNumber = 77, ByteOffset = 2, DataType = "Int" };
+            try
+            {
+                Assert.True(plc.Connect(), plc.Msg);
+                plc.WriteSignal(a, (short)1);
+                plc.WriteSignal(b, (short)2);
+                S7ConfigService.SaveConfig(new PlcConfig { Signals = { a, b } }, GlobalVar.allPlcSettingPath + "\\plc.json");
+                using var form = new CommunicatorS7Form(plc, "plc");
+                form.Show();
+                var grid = Field<DataGridView>(form, "dgvSignals");
+                grid.Sort(grid.Columns["SignalName"], ListSortDirection.Descending); // B shows first
+                grid.CurrentCell = grid.Rows[0].Cells["SignalName"];
+                MainWindowTests.WithDialogs(() => form.GetType().GetMethod("menuReadSignal_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty }), f => f.Close());
+                var table = Field<DataTable>(form, "signalTable");
+                Assert.Equal(("", "2"), ((string)table.Rows[0]["Value"], (string)table.Rows[1]["Value"]));
+            }
+            finally
+            {
+                plc.Disconnect();
+                GlobalVar.allPlcSettings.Remove("plc");
+                Directory.Delete(GlobalVar.strApplicationPath, true);
+                GlobalVar.strApplicationPath = oldPath;
+            }
         }
 
         [Fact]

@@ -138,10 +138,10 @@ namespace LB_SmartVision.Tests
         }
 
         [Fact]
-        public void XorChecksumIsUnpaddedHex()
+        public void XorChecksumIsTwoHexDigits()
         {
             Assert.Equal("14", led.GetXorResualt("$31064"));
-            Assert.Equal("3", led.GetXorResualt("AB"));
+            Assert.Equal("03", led.GetXorResualt("AB"));
         }
 
         [Fact]

@@ -218,7 +218,12 @@ namespace LB_SmartVision.Forms.Pages.BarcodeReaderPage
         {
             uiListBoxBarcodes.Items.Clear();
             uiTextBoxResult.Text = "";
-            if (pictureBox1 != null) pictureBox1.Image = null;
+            if (pictureBox1 != null)
+            {
+                var oldImage = pictureBox1.Image;
+                pictureBox1.Image = null;
+                oldImage?.Dispose();
+            }
         }
     }
 }

@@ -102,8 +102,9 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                     serialPort.StopBits = LEDControlParams.StopBit;
                     serialPort.Parity = LEDControlParams.Parity;
                     serialPort.Open();
-                    // The handler is added after Open succeeds. Each open that follows a close
-                    // adds it again.
+                    // The handler is added after Open succeeds; removing it first keeps it attached
+                    // once however often the port is reopened.
+                    serialPort.DataReceived -= serialPort_DataReceived;
                     serialPort.DataReceived += serialPort_DataReceived;
                     _SerialProtStatus(serialPort.IsOpen);
                 }
@@ -350,9 +351,8 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
             {
                 Result = (byte)(Result ^ Tbytes[i]);
             }
-            // No padding: a result below 16 gives one hex digit, so the frame gets one character
-            // shorter.
-            return Result.ToString("X");
+            // Always two hex digits: a result below 16 is padded with a leading 0.
+            return Result.ToString("X2");
         }
     }
 }

@@ -284,8 +284,9 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonDecreaseX_Click(object sender, EventArgs e)
         {
             float XPosition = 0;
-            // The text must parse as a float in the current culture. Empty text throws here.
-            XPosition = float.Parse(textBoxXPosition.Text);
+            // Text that does not parse as a float in the current culture, such as an empty box,
+            // gives a step of 0.
+            float.TryParse(textBoxXPosition.Text, out XPosition);
             // A step of 5 with XPositionDt at 2 leaves XPositionDt at -3.
             MovePosition(-XPosition, 0, 0, 0);
             // Setting the text raises textBoxPositionNow_TextChanged, which rewrites it with
@@ -300,7 +301,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonIncreaseX_Click(object sender, EventArgs e)
         {
             float XPosition = 0;
-            XPosition = float.Parse(textBoxXPosition.Text);
+            float.TryParse(textBoxXPosition.Text, out XPosition);
             MovePosition(XPosition, 0, 0, 0);
             PositionNow();
         }
@@ -313,7 +314,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonDecreaseY_Click(object sender, EventArgs e)
         {
             float YPosition = 0;
-            YPosition = float.Parse(textBoxYPosition.Text);
+            float.TryParse(textBoxYPosition.Text, out YPosition);
             MovePosition(0, -YPosition, 0, 0);
             PositionNow();
         }
@@ -325,7 +326,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonIncreaseY_Click(object sender, EventArgs e)
         {
             float YPosition = 0;
-            YPosition = float.Parse(textBoxYPosition.Text);
+            float.TryParse(textBoxYPosition.Text, out YPosition);
             MovePosition(0, YPosition, 0, 0);
             PositionNow();
         }
@@ -338,7 +339,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonDecreaseZ_Click(object sender, EventArgs e)
         {
             float ZPosition = 0;
-            ZPosition = float.Parse(textBoxZPosition.Text);
+            float.TryParse(textBoxZPosition.Text, out ZPosition);
             MovePosition(0, 0, -ZPosition, 0);
             PositionNow();
         }
@@ -350,7 +351,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonIncreaseZ_Click(object sender, EventArgs e)
         {
             float ZPosition = 0;
-            ZPosition = float.Parse(textBoxZPosition.Text);
+            float.TryParse(textBoxZPosition.Text, out ZPosition);
             MovePosition(0, 0, ZPosition, 0);
             PositionNow();
         }
@@ -362,7 +363,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonDecreasePitchAngle_Click(object sender, EventArgs e)
         {
             float AngPosition = 0;
-            AngPosition = float.Parse(textBoxPitchAnglePosition.Text);
+            float.TryParse(textBoxPitchAnglePosition.Text, out AngPosition);
             MovePosition(0, 0, 0, -AngPosition);
             // The "(3)" written by AngNow is replaced with "3" by textBoxAngleNow_TextChanged.
             AngNow();
@@ -375,7 +376,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
         private void uiButtonIncreasePitchAngle_Click(object sender, EventArgs e)
         {
             float AngPosition = 0;
-            AngPosition = float.Parse(textBoxPitchAnglePosition.Text);
+            float.TryParse(textBoxPitchAnglePosition.Text, out AngPosition);
             MovePosition(0, 0, 0, AngPosition);
             AngNow();
         }
@@ -467,7 +468,7 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
             if (e.KeyCode == Keys.Enter)
             {
                 // These boxes are multiline, so without suppression Enter would insert a line
-                // break that float.Parse could not read.
+                // break that the jog buttons could not read.
                 e.SuppressKeyPress = true; // 阻止系统提示音
                 e.Handled = true;
                 // Clearing the focus ends editing, and Enter works like leaving the box.

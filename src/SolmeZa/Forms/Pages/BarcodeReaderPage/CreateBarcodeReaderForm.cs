@@ -46,9 +46,12 @@ namespace LB_SmartVision.Forms.Pages.BarcodeReaderPage
         {
             this.uiButtonCreate.Enabled = false;
             if (string.IsNullOrEmpty(this.uiComboBoxSN.Text))
+            {
                 MessageBox.Show("初始化读码器[" + this.uiComboBoxSN.Text + "]为空!"
                     , "异常"
                     , MessageBoxButtons.OK);
+                return;
+            }
 
 
             if (barcodeReader == null)

@@ -326,10 +326,19 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
             string msg = txtSendMsg.Text;
 
             // Tokens are separated by spaces and read as base-16 bytes. A token that is not hex,
-            // or is above FF, makes Convert.ToByte throw.
-            byte[] senddata = msg.Split(' ', StringSplitOptions.RemoveEmptyEntries) // 按空格分割字符串
+            // or is above FF, is reported in the log and nothing is sent.
+            byte[] senddata;
+            try
+            {
+                senddata = msg.Split(' ', StringSplitOptions.RemoveEmptyEntries) // 按空格分割字符串
                      .Select(hex => Convert.ToByte(hex, 16)) // 将16进制字符串转换为字节
                      .ToArray();
+            }
+            catch (Exception ex)
+            {
+                ShowLogMsg(ex.Message);
+                return;
+            }
 
             // CRC16 covers only the bytes typed in, so the checksum is calculated before it is
             // added to the frame.

@@ -222,7 +222,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
                     object val = ((SiemensLBS7)communicator).ReadSignal(s);
                     config.Signals[i].Value = val?.ToString()??"";
                     signalTable.Rows[i]["Value"] = config.Signals[i].Value;
-                    ShowLogMsg(signalTable.Rows[i]["Value"]?.ToString() + "：" + val?.ToString());
+                    ShowLogMsg(s.SignalName + "：" + val?.ToString());
                 }
             }
             catch (Exception ex)
@@ -260,7 +260,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
                         count++;
                     }
                     // Logged for every row, including empty ones that were not written.
-                    ShowSendMsg(signalTable.Rows[i]["Value"]?.ToString() + "：" + valStr?.ToString());
+                    ShowSendMsg(s.SignalName + "：" + valStr?.ToString());
                 }
                 MessageBox.Show($"批量写入完成，成功写入 {count} 个信号。", "写入结果", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -381,13 +381,14 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
         }
 
         /// <summary>
-        /// Returns null with no current row, and for indexes past the signal list, such as the
-        /// grid's blank new-row line.
+        /// Returns null with no current row, and for rows past the signal list, such as the
+        /// grid's blank new-row line. The row's place in signalTable, not in the (possibly
+        /// sorted) grid, gives its signal.
         /// </summary>
         private SignalConfig GetSelectedSignal()
         {
             if (dgvSignals.CurrentRow == null) return null;
-            int idx = dgvSignals.CurrentRow.Index;
+            int idx = dgvSignals.CurrentRow.DataBoundItem is DataRowView row ? signalTable.Rows.IndexOf(row.Row) : -1;
             if (idx >= 0 && idx < config.Signals.Count) return config.Signals[idx];
             return null;
         }
@@ -408,7 +409,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
                 object val = ((SiemensLBS7)communicator).ReadSignal(s);
                 MessageBox.Show($"信号 [{s.SignalName}] 当前值: {val}", "读取结果");
                 // Only the grid cell changes here; config.Signals keeps its previous Value.
-                signalTable.Rows[dgvSignals.CurrentRow.Index]["Value"] = val?.ToString();
+                ((DataRowView)dgvSignals.CurrentRow.DataBoundItem).Row["Value"] = val?.ToString();
             }
             catch (Exception ex)
             {

@@ -47,6 +47,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
 
             if (communicator == null)
                 communicator = new LB_VisionProcesses.Communicators.Tcom.UARTPort("UART串口");
+            this.communicator = communicator;
             // The designer already wires per-button handlers to most of these radio buttons, so
             // those buttons run two handlers. The designer's handler runs first, then
             // rButton_CheckedChanged.
@@ -70,7 +71,8 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
         private void uiButtonTest_Click(object sender, EventArgs e)
         {
             // Create stays disabled until this test connects, so a failed test never leaves an
-            // untested link ready to create.
+            // untested link ready to create. The type buttons are locked while the test runs and
+            // unlocked when it ends.
             this.uiButtonCreate.Enabled = false;
             this.rButtonUART.Enabled = false;
             this.rButtonTCPServer.Enabled = false;
@@ -181,6 +183,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
             {
                 MessageBox.Show("初始化通讯口失败,原因是:" + communicator.Msg, "异常");
             }
+            this.rButtonUART.Enabled = this.rButtonTCPServer.Enabled = this.rButtonTCPClient.Enabled = this.rButtonS7.Enabled = true;
         }
         /// <summary>
         /// 创建

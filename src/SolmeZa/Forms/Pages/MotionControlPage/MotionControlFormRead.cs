@@ -277,7 +277,8 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
             this.dgvSignals.Columns["Address"].HeaderText = "PLC 地址";
             this.dgvSignals.Columns["Address"].ReadOnly = true;
             this.dgvSignals.Columns["Value"].HeaderText = "当前值"; // 这一列是核心
-            this.dgvSignals.Columns["Value"].ReadOnly = true;
+            // The values typed here are what 一键设置 writes.
+            this.dgvSignals.Columns["Value"].ReadOnly = false;
             UpdateConnectionStatus();
             this.dgvSignals.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvSignals.ForeColor = System.Drawing.Color.Black; // 设置为黑色
