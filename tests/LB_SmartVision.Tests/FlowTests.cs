@@ -218,6 +218,11 @@ namespace LB_SmartVision.Tests
             Assert.IsType<CameraConfig>(bll.GetSteps()["相机取图2"]);
             Assert.True(File.Exists(Path.Combine(dir, "相机取图2.json")));
             Assert.Contains("相机取图2.Outputs.OutputImage", bll.dicOutputsMapping["相机取图2"]);
+            string cameraFile = Path.Combine(dir, "相机取图1.json"), saved = File.ReadAllText(cameraFile);
+            Control page = bll.nodesControl;
+            while (!(page is ProcessPage)) page = page.Parent;
+            ((ProcessPage)page).CopyProcess("分支1", "相机取图1", "分支"); // a copy under a step's name leaves that step
+            Assert.Equal(saved, File.ReadAllText(cameraFile));
 
             Menu(bll, new[] { "延时1" }, "删除");
             Assert.False(bll.GetSteps().ContainsKey("延时1"));

@@ -167,6 +167,31 @@ namespace LB_SmartVision.Tests
         }
 
         [Fact]
+        public void TriggerRowsKeepUnsavedEditsAndTheirKeysFollowTheRows()
+        {
+            GlobalVar.dicProcesses.TryAdd("流程1", NewFlow("流程1"));
+            using var form = new Form { Size = new Size(1200, 800) };
+            var page = new Forms.Pages.SettingEditPage { Dock = DockStyle.Fill };
+            form.Controls.Add(page);
+            form.Show();
+            Application.DoEvents();
+            var grid = Descendants(page).OfType<DataGridView>().Single(g => g.Name == "dataGridView");
+            var add = Descendants(page).OfType<Button>().Single(b => b.Name == "btnAdd");
+            for (int i = 0; i < 3; i++) add.PerformClick();
+            grid.Rows[1].Cells["TriggerString"].Value = "AA"; // typed, not saved yet
+            page.Refresh();
+            Assert.Equal("AA", grid.Rows[1].Cells["TriggerString"].Value);
+
+            // Deleting the middle row (Mono's grid raises no UserDeletingRow for the Delete key).
+            WithDialogs(() => page.GetType().GetMethod("dataGridView_UserDeletingRow", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(page, new object[] { grid, new DataGridViewRowCancelEventArgs(grid.Rows[1]) }), f => Click(f, "Yes", "是"));
+            grid.Rows.RemoveAt(1);
+            add.PerformClick();
+            Assert.Equal(3, grid.Rows.Count);
+            Assert.Equal(new[] { 0, 1, 2 }, GlobalVar.dicProcessSetting.Keys.OrderBy(k => k));
+        }
+
+        [Fact]
         public void FlowListRefusesDuplicateNamesAndKeepsTheLastFlow()
         {
             using (var form = new VisionForm())

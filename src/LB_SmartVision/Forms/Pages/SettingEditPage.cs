@@ -59,12 +59,15 @@ namespace LB_SmartVision.Forms.Pages
             RunSettingPage.LoadFromJson("");
 
             // The panel is emptied first because this runs on every paint. Without the clear, each
-            // repaint would add a duplicate set of items.
+            // repaint would add a duplicate set of items. The removed items are disposed.
+            List<Control> oldItems = uiFlowLayoutPanel1.Controls.Cast<Control>().ToList();
             uiFlowLayoutPanel1.Controls.Clear();
+            oldItems.ForEach(item => item.Dispose());
 
 
             // With no processes, the method returns here, so LoadData is not called and the grid
-            // keeps whatever it showed before.
+            // keeps whatever it showed before. The grid is loaded on the first paint only, so a
+            // repaint keeps edits that are not saved yet; 添加 reloads it.
             if (GlobalVar.dicProcesses.Count <= 0) return;
 
      
@@ -110,7 +113,7 @@ namespace LB_SmartVision.Forms.Pages
                 uiFlowLayoutPanel1.Controls.Add(flow);
             }
 
-            LoadData();
+            if (dataGridView.Columns.Count == 0) LoadData();
         }
 
         private void btnAddProcess_Click(object sender, EventArgs e)
@@ -126,8 +129,8 @@ namespace LB_SmartVision.Forms.Pages
 
             GlobalVar.dicProcesses.TryAdd(procName, new ProcessRunBll(procName, GlobalVar.dicCameras, GlobalVar.dicCommunicators));
             LogInfo?.Invoke($"添加流程[{procName}]成功", LogInfoType.PASS);
-            // Invalidate raises Paint, and the Paint handler rebuilds both the flow list and the
-            // grid with the new process.
+            // Invalidate raises Paint, and the Paint handler rebuilds the flow list with the new
+            // process. The grid's process lists are rebuilt when a cell is edited.
             this.Invalidate();
         }
         #endregion
@@ -265,8 +268,9 @@ namespace LB_SmartVision.Forms.Pages
                     }
                 }));
             }
-            catch
+            catch (Exception ex)
             {
+                LogInfo?.Invoke($"删除流程[{Name}]失败:{ex.Message}", LogInfoType.ERROR);
             }
         }
 
@@ -489,8 +493,10 @@ namespace LB_SmartVision.Forms.Pages
             {
                 LogInfo?.Invoke($"流程[{strProc}]删除触发设置", LogInfoType.INFO);
                 // The setting is keyed by the row index, matching the keys used by the add and
-                // save handlers.
+                // save handlers; the settings after it move up one key, as their rows do.
                 GlobalVar.dicProcessSetting.TryRemove(e.Row.Index, out _);
+                for (int i = e.Row.Index + 1; GlobalVar.dicProcessSetting.TryRemove(i, out var next); i++)
+                    GlobalVar.dicProcessSetting[i - 1] = next;
             }
         }
         #endregion

@@ -29,8 +29,8 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
             GlobalVar.dicCsvSetting.Clear();
             foreach (CsvSettingControl row in panel.Controls.OfType<CsvSettingControl>())
             {
-                string title;
-                try { title = row.Title; } catch (NullReferenceException) { continue; }
+                string title = row.Title;
+                if (title == null) continue;
                 GlobalVar.dicCsvSetting[title] = new CsvSetting { ProcessName = title, Others = row.Others };
             }
             return SaveToFile();

@@ -6,7 +6,10 @@ namespace LB_SmartVision.Forms.Pages.SettingPage;
 public partial class CsvSettingControl : UserControl
 {
     public bool IsSelected => ckbSelected.Checked;
-    public string Title => RunBll.Name;
+    /// <summary>
+    /// Null while no process is chosen.
+    /// </summary>
+    public string Title => RunBll?.Name;
     public List<string> Others => csv.Others;
     /// <summary>
     /// Null whenever the combo text is not a key of GlobalVar.dicProcesses, which includes the
@@ -217,6 +220,7 @@ public partial class CsvSettingControl : UserControl
             combox.MouseClick -= MouseClick;
             combox.SelectedIndexChanged -= SelectedIndexChanged;
             tableLayoutPanel1.Controls.Remove(combox);
+            combox.Dispose();
             csv.Others.RemoveAt(csv.Others.Count - 1);
         }
         this.BeginInvoke(() =>

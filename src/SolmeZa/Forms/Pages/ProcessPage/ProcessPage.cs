@@ -50,7 +50,7 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
             this.Name = Name;
             this.ProcessRunBll = ProcessRunBll;
 
-            Name = ProcessRunBll.Name;
+            this.Name = ProcessRunBll.Name;
             Text = ProcessRunBll.Name;
 
             // 添加用户图像控件
@@ -99,6 +99,7 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
         public void RemoveAllHandler()
         {
             ProcessRunBll.nodesControl.AddNodeAction -= AddProcess;
+            ProcessRunBll.nodesControl.CopyNodeAction -= CopyProcess;
             ProcessRunBll.nodesControl.RenameNodeAction -= RenameProcess;
             ProcessRunBll.nodesControl.InAndOutNodeAction -= InAndOutProcess;
             ProcessRunBll.nodesControl.DeleteNodeAction -= DeleteProcess;
@@ -168,9 +169,15 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
         public void CopyProcess(string oriProcessName,string newProcessName ,string Descript)
         {
             ConcurrentDictionary<string, IProcess> steps = ProcessRunBll.GetSteps();
-            // Copy only runs for a step present in the flow. No file is touched otherwise.
+            // Copy only runs for a step present in the flow, under a name no step has yet. No file
+            // is touched otherwise.
             if (!steps.ContainsKey(oriProcessName))
                 return;
+            if (steps.ContainsKey(newProcessName))
+            {
+                LogInfo?.Invoke(string.Format("流程[{0}]复制步骤\"{1}\"为\"{2}\"失败,原因是{3}", this.Text, oriProcessName, newProcessName, "命名重复"), LogInfoType.ERROR);
+                return;
+            }
 
             string ToolClassName = ProcessRunBll.Node2ToolClassName(Descript);
 
@@ -303,8 +310,8 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
             }
             catch (System.Exception ex)
             {
-                // Exceptions reach only the debug output, not LogInfo.
                 Debug.WriteLine(ex.Message);
+                LogInfo?.Invoke(string.Format("流程[{0}]移除步骤\"{1}\"失败,原因是{2}", this.Text, ProcessName, ex.Message), LogInfoType.ERROR);
             }
         }
 
@@ -569,6 +576,8 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
                           
                         }
                     }
+                    // The step holds a copy of its own, so the copy kept over the edit is released.
+                    (res as IDisposable)?.Dispose();
 
                     // The edited clone replaces the step before its inputs and outputs are
                     // refreshed, so the refresh sees the edited instance.
@@ -579,8 +588,8 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
             }
             catch (System.Exception ex)
             {
-                // Exceptions reach only the debug output.
                 Debug.WriteLine(ex.Message);
+                LogInfo?.Invoke(string.Format("流程[{0}]步骤\"{1}\"编辑失败,原因是{2}", this.Text, ProcessName, ex.Message), LogInfoType.ERROR);
             }
         }
 

@@ -26,7 +26,7 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
             txtSaveNameHead.TextChanged += TextChanged;
             txtSaveNameHead.MouseHover += MouseHover;
             txtRecord.TextChanged += TextChanged;
-            txtRecord.TextChanged += TextChanged;
+            txtRecord.MouseHover += MouseHover;
             cmbProcess.MouseClick += MouseClick;
             cmbInputImage.MouseClick += MouseClick;
             cmbProcess.SelectedIndexChanged += SelectedIndexChanged;
