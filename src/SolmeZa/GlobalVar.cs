@@ -21,8 +21,8 @@ namespace LB_SmartVision
 
         /// <summary>
         /// Registry of barcode readers keyed by name; changes raise DictionaryChanged, so listeners
-        /// see adds and removals made through TryAdd, TryRemove, TryRename and Clear, but not
-        /// through Add, Remove or the indexer.
+        /// see adds and removals made through TryAdd, TryRemove, TryRename, Clear and the indexer
+        /// (a new key), but not through Add or Remove.
         /// </summary>
         public static ObservableConcurrentDictionary<string,BarcodeReaderBase> dicBarcodeReaders { get; set; } = new ObservableConcurrentDictionary<string, BarcodeReaderBase>();
 
@@ -43,7 +43,7 @@ namespace LB_SmartVision
 
         /// <summary>
         /// Running processes keyed by name; the same event rules apply, and string lookups through
-        /// ContainsKey ignore case while TryGetValue and the indexer do not.
+        /// ContainsKey, TryGetValue and the indexer ignore case.
         /// </summary>
         public static ObservableConcurrentDictionary<string, ProcessRunBll> dicProcesses { get; set; } = new ObservableConcurrentDictionary<string, ProcessRunBll>();
         /// <summary>

@@ -37,12 +37,14 @@ namespace LB_SmartVision
         public TValue this[TKey key]
         {
             // A missing key returns default instead of throwing.
-            get => Items.TryGetValue(key, out var value) ? value : default;
+            get => Items.TryGetValue(StoredKey(key), out var value) ? value : default;
             set
             {
-                // Setting a missing key does nothing, and an update raises no event.
+                // A missing key is added with its Added event; an update raises no event.
                 if (Items.ContainsKey(key))
                     Items[key] = value;// 更新现有键值
+                else
+                    TryAdd(key, value);
             }
         }
 
@@ -93,9 +95,12 @@ namespace LB_SmartVision
         {
             if (Items.TryRemove(oldKey, out var value))
             {
-                // The result of this add is not checked; if newKey already exists, its value is
-                // kept, the moved value is lost, and Renamed is still raised.
-                Items.TryAdd(newKey, value);
+                // If newKey already exists, the value goes back under oldKey and nothing is renamed.
+                if (!Items.TryAdd(newKey, value))
+                {
+                    Items.TryAdd(oldKey, value);
+                    return false;
+                }
                 OnDictionaryChanged(DictionaryChangeType.Renamed, newKey, oldKey, value, value);
                 return true;
             }
@@ -158,9 +163,19 @@ namespace LB_SmartVision
         }
         public bool Remove(TKey key) => ((IDictionary<TKey, TValue>)Items).Remove(key);
         /// <summary>
-        /// Uses an exact key match, so it can miss a key that ContainsKey reports as present.
+        /// Finds a string key ignoring case, as ContainsKey does.
         /// </summary>
-        public bool TryGetValue(TKey key, [System.Diagnostics.CodeAnalysis.MaybeNullWhen(false)] out TValue value) => ((IDictionary<TKey, TValue>)Items).TryGetValue(key, out value);
+        public bool TryGetValue(TKey key, [System.Diagnostics.CodeAnalysis.MaybeNullWhen(false)] out TValue value) => ((IDictionary<TKey, TValue>)Items).TryGetValue(StoredKey(key), out value);
+
+        /// <summary>
+        /// The stored key that ContainsKey matches: for a string key not stored as given, the one
+        /// equal to it ignoring case (or the key itself when there is none).
+        /// </summary>
+        private TKey StoredKey(TKey key)
+        {
+            if (!IsStringKey || key == null || Items.ContainsKey(key)) return key;
+            return Items.Keys.FirstOrDefault(k => string.Equals(k as string, key as string, StringComparison.OrdinalIgnoreCase)) ?? key;
+        }
 
         public void Add(KeyValuePair<TKey, TValue> item) => ((ICollection<KeyValuePair<TKey, TValue>>)Items).Add(item);
 

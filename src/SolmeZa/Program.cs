@@ -114,12 +114,12 @@ namespace LB_SmartVision
                             Application.Run(VisionForm);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        HandleException(ex);
                     }
 
-                    // Reached after the main form closes, and also after a swallowed exception or
+                    // Reached after the main form closes, and also after a reported exception or
                     // a missing HALCONROOT.
                     mutex.ReleaseMutex();
                 }

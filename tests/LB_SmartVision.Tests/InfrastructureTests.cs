@@ -17,13 +17,17 @@ namespace LB_SmartVision.Tests
             Assert.True(dic.TryAdd("Flow", 1));
             Assert.True(dic.TryAdd("Flow", 2));           // existing key: overwritten, no event
             Assert.Equal(2, dic["Flow"]);
-            Assert.True(dic.ContainsKey("flow"));         // ContainsKey ignores case
-            Assert.False(dic.TryGetValue("flow", out _)); // TryGetValue does not
+            Assert.True(dic.ContainsKey("flow"));         // string keys ignore case
+            Assert.True(dic.TryGetValue("flow", out int value));
+            Assert.Equal((2, 2), (value, dic["FLOW"]));
             Assert.True(dic.TryRename("Flow", "Flow2"));
             Assert.Equal(2, dic["Flow2"]);
+            dic["New"] = 3;                               // a new key through the indexer is added
+            Assert.False(dic.TryRename("New", "Flow2"));  // a taken name renames nothing
+            Assert.Equal((3, 2), (dic["New"], dic["Flow2"]));
             dic.Clear();
             Assert.Empty(dic);
-            Assert.Equal(new[] { "Added", "Renamed", "Removed" }, changes);
+            Assert.Equal(new[] { "Added", "Renamed", "Added", "Removed", "Removed" }, changes);
         }
 
         [Fact]

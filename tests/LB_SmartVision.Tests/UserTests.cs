@@ -51,6 +51,7 @@ namespace LB_SmartVision.Tests
         public void PageListsUsersInItsColumnOrderAndSavesAnEdit()
         {
             var user = NewUser(Guid.NewGuid().ToString("N").Substring(0, 8));
+            var added = NewUser(Guid.NewGuid().ToString("N").Substring(0, 8));
             UserManager.Instance.AddUser(user);
             var page = new UserManagementEditPage { Dock = DockStyle.Fill };
             using var form = new Form { Size = new Size(1000, 700) };
@@ -75,8 +76,19 @@ namespace LB_SmartVision.Tests
                 var stored = UserManager.Instance.GetAllUsers().Single(u => u.EmployeeNumber == user.EmployeeNumber);
                 Assert.Equal(("edited", UserPermission.操作员), (stored.EmployeeName, stored.EmployeePermission));
                 Assert.Equal("修改", Find<Button>("btnEdit").Text);
+
+                Find<TextBox>("textBoxUsername").Text = "acc" + added.EmployeeNumber; // 添加 shows the new user in the grid
+                Find<TextBox>("textBoxPassword").Text = "pw";
+                Find<TextBox>("textBoxName").Text = "new";
+                Find<TextBox>("textBoxEmployeeID").Text = added.EmployeeNumber;
+                Find<Button>("btnAdd").PerformClick();
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[2].Value == added.EmployeeNumber);
             }
-            finally { UserManager.Instance.DeleteUser(user.EmployeeNumber); }
+            finally
+            {
+                UserManager.Instance.DeleteUser(user.EmployeeNumber);
+                UserManager.Instance.DeleteUser(added.EmployeeNumber);
+            }
         }
     }
 }

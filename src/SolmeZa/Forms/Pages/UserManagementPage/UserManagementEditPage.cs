@@ -88,11 +88,15 @@ namespace LB_SmartVision.Forms.Pages.UserManagementPage
 
             // 先保存到数据库
             var daoResult = LB_SmartVisionCommon.UserManager.Instance.AddUser(newUser);
-            // The user is added to the local list only after the store accepts it, so the list
-            // never holds an unsaved user.
+            // The user is added to the list the grid shows only after the store accepts it, so the
+            // list never holds an unsaved user. The grid is rebound, as a plain List raises no
+            // change events.
             if (daoResult)
             {
-                recordUserDatas.Add(newUser);
+                var currentDataSource = dataGridViewUM.DataSource as List<RecordUserData> ?? recordUserDatas;
+                currentDataSource.Add(newUser);
+                dataGridViewUM.DataSource = null;
+                dataGridViewUM.DataSource = currentDataSource;
                 ClearInputFields();
             }
             else
@@ -224,6 +228,7 @@ namespace LB_SmartVision.Forms.Pages.UserManagementPage
                 
                 // 清除高亮
                 dataGridViewUM.DefaultCellStyle.BackColor = Color.White;
+                foreach (DataGridViewRow row in dataGridViewUM.Rows) row.DefaultCellStyle.BackColor = Color.Empty;
 
                 // Build the record before ClearInputFields runs below, because it reads the text
                 // boxes that ClearInputFields empties.
