@@ -17,7 +17,7 @@ namespace LB_SmartVision.Tests
         private static object Prop(object o, string name) =>
             o.GetType().GetProperty(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        private static void Click(Form form, string handler) =>
+        internal static void Click(Form form, string handler) =>
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 
         /// <summary>Runs a handler and closes the message box it shows; returns that box's caption.</summary>

@@ -104,22 +104,19 @@ namespace LB_SmartVision.Tests
             Assert.False(Link(new SiemensLBS7("bad"), "not-an-ip", "1").Connect());
         }
 
-        private static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
-
         [Fact]
         public void CreateDialogLeavesEveryTypeSelectableAfterAFailedTest()
         {
             using var form = new CreateCommunicatorForm();
             form.Show();
-            Field<RadioButton>(form, "rButtonTCPClient").Checked = true;
-            Field<TextBox>(form, "uiIPTextBox").Text = "127.0.0.1";
-            Field<TextBox>(form, "uiTextBoxPort").Text = FreePort().ToString(); // nobody listens
-            var messages = MainWindowTests.WithDialogs(() => Field<Button>(form, "uiButtonTest").PerformClick(), f => f.Close());
+            LEDTests.Field<RadioButton>(form, "rButtonTCPClient").Checked = true;
+            LEDTests.Field<TextBox>(form, "uiIPTextBox").Text = "127.0.0.1";
+            LEDTests.Field<TextBox>(form, "uiTextBoxPort").Text = FreePort().ToString(); // nobody listens
+            var messages = MainWindowTests.WithDialogs(() => LEDTests.Field<Button>(form, "uiButtonTest").PerformClick(), f => f.Close());
             Assert.Single(messages); // 初始化通讯口失败
-            Assert.False(Field<Button>(form, "uiButtonCreate").Enabled);
+            Assert.False(LEDTests.Field<Button>(form, "uiButtonCreate").Enabled);
             foreach (string type in new[] { "rButtonUART", "rButtonTCPServer", "rButtonTCPClient", "rButtonS7" })
-                Assert.True(Field<RadioButton>(form, type).Enabled, type);
+                Assert.True(LEDTests.Field<RadioButton>(form, type).Enabled, type);
         }
 
         [Fact]
@@ -128,9 +125,9 @@ namespace LB_SmartVision.Tests
             var port = Link(new UARTPort("串口"), "/dev/null", "9600");
             using var form = new Forms.Pages.CommunicatorPage.CommunicatorForm(port, "串口");
             form.Show();
-            Field<TextBox>(form, "txtSendMsg").Text = "01 GG";
-            Field<Button>(form, "btnRuleSend").PerformClick();
-            Assert.NotEmpty(Field<TextBox>(form, "txtReceiveMsg").Text);
+            LEDTests.Field<TextBox>(form, "txtSendMsg").Text = "01 GG";
+            LEDTests.Field<Button>(form, "btnRuleSend").PerformClick();
+            Assert.NotEmpty(LEDTests.Field<TextBox>(form, "txtReceiveMsg").Text);
         }
 
         [Fact]
@@ -149,12 +146,11 @@ namespace LB_SmartVision.Tests
                 S7ConfigService.SaveConfig(new PlcConfig { Signals = { a, b } }, GlobalVar.allPlcSettingPath + "\\plc.json");
                 using var form = new CommunicatorS7Form(plc, "plc");
                 form.Show();
-                var grid = Field<DataGridView>(form, "dgvSignals");
+                var grid = LEDTests.Field<DataGridView>(form, "dgvSignals");
                 grid.Sort(grid.Columns["SignalName"], ListSortDirection.Descending); // B shows first
                 grid.CurrentCell = grid.Rows[0].Cells["SignalName"];
-                MainWindowTests.WithDialogs(() => form.GetType().GetMethod("menuReadSignal_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, EventArgs.Empty }), f => f.Close());
-                var table = Field<DataTable>(form, "signalTable");
+                MainWindowTests.WithDialogs(() => CameraTests.Click(form, "menuReadSignal_Click"), f => f.Close());
+                var table = LEDTests.Field<DataTable>(form, "signalTable");
                 Assert.Equal(("", "2"), ((string)table.Rows[0]["Value"], (string)table.Rows[1]["Value"]));
             }
             finally

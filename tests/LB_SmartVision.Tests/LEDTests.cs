@@ -80,7 +80,7 @@ namespace LB_SmartVision.Tests
             Assert.Equal("$5000011", await reply);
         }
 
-        static T Field<T>(object o, string name) =>
+        internal static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);
 
         /// <summary>The 光源控制配置 page shown in a form; its port list gets the given ports.</summary>
