@@ -100,6 +100,8 @@ namespace LB_SmartVision.Tests
                 try { Assert.True(LB_SqlCommand.DeleteRowFromIndexName("t", "Index1", "2")); } // the default connection string allows its @row_number
                 finally { LB_SqlCommand.ConnectionString = defaultConnection; }
                 Assert.Equal(new[] { "a", "c", "d", "" }, new[] { Name(1), Name(2), Name(3), Name(4) }); // renumbered 1..n
+                Assert.True(LB_SqlCommand.SwapRowFromIndexName("t", "Name", "a", "d", conn));
+                Assert.Equal(new[] { "d", "c", "a" }, new[] { Name(1), Name(2), Name(3) });
 
                 Assert.True(LB_SqlCommand.RenameTable("t", "t2", conn));
                 Assert.False(LB_SqlCommand.RenameTable("t", "t3", conn));

@@ -287,11 +287,11 @@ namespace LB_SmartVision.SQL
 
                 try
                 {
-                    // 使用临时变量交换两个行中的值
+                    // 一条语句交换两个行中的值,每行只按原值改一次
                     string queryRowSwap = string.Format(@"
                         UPDATE `{0}` 
                         SET `{1}` = CASE 
-                            WHEN `{1}` = @SwapValue1 THEN @SwapTempValue
+                            WHEN `{1}` = @SwapValue1 THEN @SwapValue2
                             WHEN `{1}` = @SwapValue2 THEN @SwapValue1
                             WHEN `{1}` = @SwapTempValue THEN @SwapValue2
                         END
