@@ -21,9 +21,7 @@ namespace LB_SmartVision.SQL
         {
             // Returns the first item whose name matches, ignoring case. Returns null when no item
             // matches.
-            var item = _items.FirstOrDefault(item => item.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
-            if (item == null) return null;
-            return item;
+            return _items.FirstOrDefault(item => item.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>
@@ -34,9 +32,7 @@ namespace LB_SmartVision.SQL
         public CollectionItem<T> Get(int index)
         {
             // Matches the item's Index property, not its position in the list.
-            var item = _items.FirstOrDefault(item => item.Index == index);
-            if (item == null) return null;
-            return item;
+            return _items.FirstOrDefault(item => item.Index == index);
         }
 
 
