@@ -123,7 +123,7 @@ namespace LB_SmartVision.Forms.Pages.UserManagementPage
                         // 获取要删除的用户编号
                         string? employeeNumber = selectedRow.Cells[2].Value?.ToString(); // 第三列是工号（列顺序：账号、姓名、工号、权限）
                         
-                        // A row with an empty first cell is skipped without any message.
+                        // A row with an empty employee-number cell is skipped without any message.
                         if (!string.IsNullOrEmpty(employeeNumber))
                         {
                             // 从当前绑定的数据源中移除
