@@ -77,10 +77,9 @@ namespace LB_SmartVision.Forms.Pages
 
             foreach (string name in procNamesSort)
             {
-                string _name = name;
-                string _ok = GlobalVar.dicProcesses[_name].Rate_OK.ToString() + "%";
+                string _ok = GlobalVar.dicProcesses[name].Rate_OK.ToString() + "%";
 
-                if (string.IsNullOrEmpty(_name) || string.IsNullOrEmpty(_ok))
+                if (string.IsNullOrEmpty(name) || string.IsNullOrEmpty(_ok))
                 {
                     return;
                 }
@@ -91,10 +90,10 @@ namespace LB_SmartVision.Forms.Pages
                                                   "移除",
                                               });
 
-                flow.Name = _name;
+                flow.Name = name;
                 flow.Text = "[" + _ok + "]";
                 // Only a Result of true shows as pass. Anything else shows as fail.
-                if (GlobalVar.dicProcesses[_name].Result == true)
+                if (GlobalVar.dicProcesses[name].Result == true)
                 {
                     flow.state = State.pass;
                 }
