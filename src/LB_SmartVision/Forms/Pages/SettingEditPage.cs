@@ -190,16 +190,13 @@ namespace LB_SmartVision.Forms.Pages
                     continue;
                 flow.Name = renameForm.strNewName;
 
-                string oldproName = oldName;
-                string newproName = renameForm.strNewName;
-
                 #region 改变流程名
 
                 // The dictionary key is renamed only after Save succeeds on the old name.
-                if (GlobalVar.dicProcesses.ContainsKey(oldproName))
-                    if (GlobalVar.dicProcesses[oldproName].Save(out string errStr))
+                if (GlobalVar.dicProcesses.ContainsKey(oldName))
+                    if (GlobalVar.dicProcesses[oldName].Save(out string errStr))
                     {
-                        GlobalVar.dicProcesses.TryRename(oldproName, newproName);
+                        GlobalVar.dicProcesses.TryRename(oldName, renameForm.strNewName);
                     }
 
                 #endregion
