@@ -409,8 +409,8 @@ namespace LB_SmartVision.Forms.Pages
                 }
                 // Values are positional and must follow the column order. ConnectResult is set
                 // afterwards because only nine values are passed here.
-                int rowIndex2 = dataGridView.Rows.Add(proc, strTriggerCom, strTriggerString, strPassCom, strPassString, strErrorCom, strErrorString, strTestTimes, strConnectProcess);
-                dataGridView.Rows[rowIndex2].Cells["ConnectResult"].Value = strConnectResult;
+                int rowIndex = dataGridView.Rows.Add(proc, strTriggerCom, strTriggerString, strPassCom, strPassString, strErrorCom, strErrorString, strTestTimes, strConnectProcess);
+                dataGridView.Rows[rowIndex].Cells["ConnectResult"].Value = strConnectResult;
             }
         }
 
