@@ -455,14 +455,14 @@ namespace LB_SmartVision.Forms.Pages
             // cameras, so pass and fail cells offer only "无" and communicators.
             if ((e.ColumnIndex == 3 || e.ColumnIndex == 5) &&
                 dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex] != null &&
-                dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell comComboBoxCell2)
+                dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell passFailComboBoxCell)
             {
-                comComboBoxCell2.Items.Clear();    // 清空所有选项
-                comComboBoxCell2.Items.Add("无");
+                passFailComboBoxCell.Items.Clear();    // 清空所有选项
+                passFailComboBoxCell.Items.Add("无");
                 // 重新添加下拉选项
                 foreach (var com in GlobalVar.dicCommunicators.Keys)
                 {
-                    comComboBoxCell2.Items.Add(com);
+                    passFailComboBoxCell.Items.Add(com);
                 }
             }
 
