@@ -32,15 +32,15 @@ namespace LB_SmartVision.CSV
 
                     // Copies into the CSV model so the header names come from the class map rather
                     // than from RecordProductData's property names.
-                    List<CsvRecordProductData> csvRecords = recordProductDatas.Select(kvp => new CsvRecordProductData
+                    List<CsvRecordProductData> csvRecords = recordProductDatas.Select(recordProductData => new CsvRecordProductData
                     {
-                        ProductName = kvp.ProductName,
-                        ProductSN = kvp.ProductSN,
-                        InspectionOperator = kvp.InspectionOperator,
-                        NGType = kvp.NGType,
-                        NGSize = kvp.NGSize,
-                        DetectionTime = kvp.DetectionTime,
-                        CameraInspection=kvp.CameraInspection
+                        ProductName = recordProductData.ProductName,
+                        ProductSN = recordProductData.ProductSN,
+                        InspectionOperator = recordProductData.InspectionOperator,
+                        NGType = recordProductData.NGType,
+                        NGSize = recordProductData.NGSize,
+                        DetectionTime = recordProductData.DetectionTime,
+                        CameraInspection=recordProductData.CameraInspection
                     }).ToList();
 
 
