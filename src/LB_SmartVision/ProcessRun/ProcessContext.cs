@@ -388,7 +388,7 @@ namespace LB_SmartVision.ProcessRun
 
         #region 算法节点
 
-        private void RunNodeAsync(FlowNode node)
+        private void RunStep(FlowNode node)
         {
             // Ordinary tool nodes always continue on branch 0. item.Run() finishes before this
             // method returns.
@@ -453,13 +453,13 @@ namespace LB_SmartVision.ProcessRun
         #region 相机
 
         /// <summary>
-        /// Every tool node runs through RunNodeAsync. node.Text is the key of its process in
+        /// Every tool node runs through RunStep. node.Text is the key of its process in
         /// dicContext.
         /// </summary>
         [Node("相机取图", "相机", "Basic", "相机取图")]
         public void 相机取图(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion 相机
@@ -469,25 +469,25 @@ namespace LB_SmartVision.ProcessRun
         [Node("通讯测试", "通讯", "Basic", "通讯测试")]
         public void 通讯测试(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("T306通讯", "通讯", "Basic", "T306通讯")]
         public void T306通讯(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("ModbusRTU", "通讯", "Basic", "ModbusRTU")]
         public void ModbusRTU(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("ModbusTCP", "通讯", "Basic", "ModbusTCP")]
         public void ModbusTCP(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion 通讯
@@ -497,37 +497,37 @@ namespace LB_SmartVision.ProcessRun
         [Node("Halcon2D_模板匹配工具", "Halcon2D算法", "Basic", "Halcon2D_模板匹配工具")]
         public void Halcon2D_模板匹配工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("Halcon2D_多模板匹配工具", "Halcon2D算法", "Basic", "Halcon2D_多模板匹配工具")]
         public void Halcon2D_多模板匹配工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("Halcon2D_斑点工具", "Halcon2D算法", "Basic", "Halcon2D_斑点工具")]
         public void Halcon2D_斑点工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("Halcon2D_读码工具", "Halcon2D算法", "Basic", "Halcon2D_读码工具")]
         public void Halcon2D_读码工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("Halcon2D_找线工具", "Halcon2D算法", "Basic", "Halcon2D_找线工具")]
         public void Halcon2D_找线工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("Halcon2D_图像增强工具", "Halcon2D算法", "Basic", "Halcon2D_图像增强工具")]
         public void Halcon2D_图像增强工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion Halcon2D算法
@@ -537,7 +537,7 @@ namespace LB_SmartVision.ProcessRun
         [Node("语义分割工具", "BigModel", "Basic", "语义分割工具")]
         public void 语义分割工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion BigModel算法
@@ -547,19 +547,19 @@ namespace LB_SmartVision.ProcessRun
         [Node("OpenCvSharp_模板匹配工具", "OpenCvSharp算法", "Basic", "OpenCvSharp_模板匹配工具")]
         public void OpenCvSharp_模板匹配工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("OpenCvSharp_斑点工具", "OpenCvSharp算法", "Basic", "OpenCvSharp_斑点工具")]
         public void OpenCvSharp_斑点工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("OpenCvSharp_找线工具", "OpenCvSharp算法", "Basic", "OpenCvSharp_找线工具")]
         public void OpenCvSharp_找线工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion OpenCvSharp算法
@@ -569,19 +569,19 @@ namespace LB_SmartVision.ProcessRun
         [Node("单图像处理工具", "图像处理工具", "Basic", "单图像处理工具")]
         public void 单图像处理工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("点云转换工具", "图像处理工具", "Basic", "点云转换工具")]
         public void 点云转换工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("畸变矫正工具", "图像处理工具", "Basic", "畸变矫正工具")]
         public void 畸变矫正工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion 图像处理工具
@@ -591,49 +591,49 @@ namespace LB_SmartVision.ProcessRun
         [Node("脚本", "工具", "Basic", "脚本")]
         public void 脚本(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("轮胎计数", "工具", "Basic", "轮胎计数")]
         public void 轮胎计数(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("创建绘制工具", "工具", "Basic", "创建绘制工具")]
         public void 创建绘制工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("创建固定跟随", "工具", "Basic", "创建固定跟随")]
         public void 创建固定跟随(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("创建线段工具", "工具", "Basic", "创建线段工具")]
         public void 创建线段工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("创建垂线工具", "工具", "Basic", "创建垂线工具")]
         public void 创建垂线工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("线线交点工具", "工具", "Basic", "线线交点工具")]
         public void 线线交点工具(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         [Node("延时", "工具", "Basic", "延时")]
         public void 延时(FlowNode node)
         {
-            this.RunNodeAsync(node);
+            this.RunStep(node);
         }
 
         #endregion 工具
@@ -675,7 +675,7 @@ namespace LB_SmartVision.ProcessRun
             try
             {
                 string processName = node.Text;
-                // "-1" means no branch is selected; RunNodeAsync below sets it to "0", so it is set
+                // "-1" means no branch is selected; RunStep below sets it to "0", so it is set
                 // back when no Branch output is true.
                 node.BranchIndex = "-1";
                 node.Result = true;
@@ -695,7 +695,7 @@ namespace LB_SmartVision.ProcessRun
                         // At least two Branch outputs are required. Fewer fails the node.
                         if (item.Params.Outputs.Count >= 2)
                         {
-                            RunNodeAsync(node);
+                            RunStep(node);
 
                             if (!item.Result)
                             {
@@ -769,7 +769,7 @@ namespace LB_SmartVision.ProcessRun
                             // One Branch output is enough here, unlike 分支, which needs two.
                             if (item.Params.Outputs.Count >= 1)
                             {
-                                RunNodeAsync(node);
+                                RunStep(node);
 
                                 if (!item.Result)
                                 {
