@@ -275,13 +275,13 @@ namespace LB_SmartVision.ProcessRun
 
                 string[] dispArray = recImages.Split(';');
 
-                // Font sizes follow the image height. For 1080 rows, f1 = 13 for records and f2 =
-                // 27 for the result text. Below 80 rows f1 falls back to 8, and below 40 rows f2
-                // falls back to 20. The height is a field, so when no input image was read in this
-                // call it keeps the value from the last image.
-                int f1 = ho_ImageHeight.I / 80 > 0 ? ho_ImageHeight.I / 80 : 8;
-                int f2 = ho_ImageHeight.I / 40 > 0 ? ho_ImageHeight.I / 40 : 20;
-                TAlgorithm.set_display_font(hWindowControl.HalconWindow, f1, "mono", "true", "false");
+                // Font sizes follow the image height. For 1080 rows, recordFontSize = 13 for records
+                // and msgFontSize = 27 for the result text. Below 80 rows recordFontSize falls back
+                // to 8, and below 40 rows msgFontSize falls back to 20. The height is a field, so
+                // when no input image was read in this call it keeps the value from the last image.
+                int recordFontSize = ho_ImageHeight.I / 80 > 0 ? ho_ImageHeight.I / 80 : 8;
+                int msgFontSize = ho_ImageHeight.I / 40 > 0 ? ho_ImageHeight.I / 40 : 20;
+                TAlgorithm.set_display_font(hWindowControl.HalconWindow, recordFontSize, "mono", "true", "false");
                 foreach (var item in dispArray)
                 {
                     if (dicContext.ContainsKey(item))
@@ -297,7 +297,7 @@ namespace LB_SmartVision.ProcessRun
                     }
                 }
 
-                TAlgorithm.set_display_font(hWindowControl.HalconWindow, f2, "mono", "true", "false");
+                TAlgorithm.set_display_font(hWindowControl.HalconWindow, msgFontSize, "mono", "true", "false");
                 if (this.Result)
                 {
                     Msg = "运行成功";
