@@ -120,13 +120,13 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
                     continue;
                 }
 
-                // Cells fill left to right, then downward. row is the horizontal index and column
-                // the vertical. Example: index 4 with 3 columns lands in cell (1, 1).
-                int row = currentControl % columns;
-                int column = currentControl / columns;
+                // Cells fill left to right, then downward. Example: index 4 with 3 columns lands in
+                // cell (1, 1).
+                int column = currentControl % columns;
+                int row = currentControl / columns;
 
                 Size controlSize = new Size(controlWidth, controlHeight);
-                Point controlLocation = new Point(row * controlWidth, column * controlHeight);
+                Point controlLocation = new Point(column * controlWidth, row * controlHeight);
 
                 ProcessControl control;
                 if (dicProcessControls.ContainsKey(title))
