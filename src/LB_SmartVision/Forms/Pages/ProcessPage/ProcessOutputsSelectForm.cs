@@ -28,8 +28,8 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
             TreeNode rootGlobalVarsNode = new TreeNode("全局变量");
             foreach (var key in LB_VisionProcesses.IProcess.dicGlobalVars.Keys)
             {
-                TreeNode strNode = new TreeNode(key);
-                rootGlobalVarsNode.Nodes.Add(strNode);
+                TreeNode globalVarNode = new TreeNode(key);
+                rootGlobalVarsNode.Nodes.Add(globalVarNode);
             }
 
             treeViewOutputs.Nodes.Add(rootGlobalVarsNode);
@@ -46,8 +46,8 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
                     // the indexer throws.
                     foreach (Tuple<string, string> keyValue in dicInputsMapping[Process.Key])
                     {
-                        TreeNode str = new TreeNode(keyValue.Item1);
-                        rootInputsNode.Nodes.Add(str);
+                        TreeNode inputNode = new TreeNode(keyValue.Item1);
+                        rootInputsNode.Nodes.Add(inputNode);
                     }
 
                     TreeNode rootOutputsNode = new TreeNode("Outputs");
@@ -55,8 +55,8 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
 
                     foreach (string value in listOutputs)
                     {
-                        TreeNode str = new TreeNode(value);
-                        rootOutputsNode.Nodes.Add(str);
+                        TreeNode outputNode = new TreeNode(value);
+                        rootOutputsNode.Nodes.Add(outputNode);
                     }
 
                     ProcessNode.Nodes.Add(rootInputsNode);
