@@ -340,7 +340,6 @@ namespace LB_SmartVision.Forms.Pages.ProcessPage
                 //----------1更改本地文件----------
                 // 找到更改前的文件夹地址               
                 string oriPath = GlobalVar.allProcessPath + this.Text + "\\" + oriName + ".json";
-                string newPath = GlobalVar.allProcessPath + this.Text + "\\" + newName + ".json";
                 string directory = Path.GetDirectoryName(oriPath);
                 string[] files = new string[] { };
                 // 获取与 oriName 匹配的所有文件，包括任意后缀
