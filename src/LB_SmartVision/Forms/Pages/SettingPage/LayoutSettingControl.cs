@@ -149,8 +149,7 @@ namespace LB_SmartVision.Forms.Pages.SettingPage
                 DialogResult result = folderBrowserDialog.ShowDialog();
                 if (result == DialogResult.OK && !string.IsNullOrWhiteSpace(folderBrowserDialog.SelectedPath))
                 {
-                    string path = folderBrowserDialog.SelectedPath;
-                    txtSavePath.Text = path;
+                    txtSavePath.Text = folderBrowserDialog.SelectedPath;
                 }
             }
         }
