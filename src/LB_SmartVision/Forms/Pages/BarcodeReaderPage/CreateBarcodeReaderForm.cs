@@ -65,8 +65,7 @@ namespace LB_SmartVision.Forms.Pages.BarcodeReaderPage
                 barcodeReader.Close();
                 // Closing first means Open always starts from a closed device, even if an earlier
                 // test or brand switch left it open.
-                bool b = barcodeReader.Open(uiComboBoxSN.Text);
-                if (b)
+                if (barcodeReader.Open(uiComboBoxSN.Text))
                 {
                     this.uiButtonCreate.Enabled = true;
                     // A successful test releases the device again, and Create reopens it.
