@@ -82,8 +82,7 @@ namespace LB_SmartVision.Forms.Pages.BarcodeReaderPage
         private void uiButtonCreate_Click(object sender, EventArgs e)
         {
             // On success the reader stays open and is handed to the caller through barcodeReader.
-            bool isOpen = barcodeReader.Open(this.uiComboBoxSN.Text);
-            if (isOpen)
+            if (barcodeReader.Open(this.uiComboBoxSN.Text))
             {
                 barcodeReader.SN = this.uiComboBoxSN.Text;
                 bCreate = true;
