@@ -148,9 +148,7 @@ namespace LB_SmartVision.Forms.Pages.BarcodeReaderPage
 
             this.uiComboBoxSN.Items.Clear();
 
-            List<string> lconsPort = this.barcodeReader.GetDeviceList();
-
-            foreach (var item in lconsPort)
+            foreach (var item in this.barcodeReader.GetDeviceList())
                 this.uiComboBoxSN.Items.Add(item);
         }
 
