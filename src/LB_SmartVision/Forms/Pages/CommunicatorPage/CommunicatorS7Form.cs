@@ -25,12 +25,9 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
 
         private void communicatorChanged(BaseCommunicator communicator)
         {
-            // The break makes this loop run at most once, so the event is raised a single time and
-            // only when a handler is attached.
-            while (CommunicatorChanged != null)
+            if (CommunicatorChanged != null)
             {
                 CommunicatorChanged(communicator);
-                break;
             }
         }
 
