@@ -257,7 +257,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
                         count++;
                     }
                     // Logged for every row, including empty ones that were not written.
-                    ShowSendMsg(s.SignalName + "：" + valStr?.ToString());
+                    ShowSendMsg(s.SignalName + "：" + valStr);
                 }
                 MessageBox.Show($"批量写入完成，成功写入 {count} 个信号。", "写入结果", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
