@@ -360,8 +360,7 @@ namespace LB_SmartVision.Forms.Pages.CommunicatorPage
                 uiComboBoxS7Type.Items.Clear();
                 // Items are the CpuType names, so the combo text can be any enum member. Names not
                 // handled in the switches map to S71500.
-                var enumValues = Enum.GetValues(typeof(CpuType));
-                foreach (var value in enumValues)
+                foreach (var value in Enum.GetValues(typeof(CpuType)))
                 {
                     uiComboBoxS7Type.Items.Add(value.ToString());
                 }
