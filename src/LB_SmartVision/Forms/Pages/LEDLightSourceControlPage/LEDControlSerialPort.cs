@@ -73,8 +73,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                     return string.Empty;
                 }
                 Thread.Sleep(100);
-                string msg = serialPort.ReadExisting();
-                return msg;
+                return serialPort.ReadExisting();
             }
             catch (Exception ex)
             {
