@@ -155,7 +155,7 @@ namespace LB_SmartVision.Forms.Pages.LEDLightSourceControlPage
                 return;
             }
             // Clears pending input so a later read sees only the reply to this line.
-            var tmp = serialPort.ReadExisting();
+            serialPort.ReadExisting();
             serialPort.WriteLine(strInfo);
         }
 
