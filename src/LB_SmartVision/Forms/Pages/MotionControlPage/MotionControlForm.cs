@@ -235,7 +235,6 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
                 // The software trigger is set again before every single grab, so a grab still
                 // works after switching to Line1 mode.
                 camera.SetTriggerMode(TriggerMode.On, TriggerSource.Software);
-                DateTime now = DateTime.Now;
                 camera.GetImageWithSoftTrigger(out Bitmap bitmap, 3000);
             });
         }
