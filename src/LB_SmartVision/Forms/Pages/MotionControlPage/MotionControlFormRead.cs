@@ -392,9 +392,9 @@ namespace LB_SmartVision.Forms.Pages.MotionControlPage
             {
 
                 // A new product gets its own map holding only this camera.
-                Dictionary<string, PlcConfig> sl = new Dictionary<string, PlcConfig>();
-                sl.TryAdd(cameraSN, config);
-                GlobalVar.dicMPlcDatas.TryAdd(config.ProductName, sl);
+                Dictionary<string, PlcConfig> cameraConfigs = new Dictionary<string, PlcConfig>();
+                cameraConfigs.TryAdd(cameraSN, config);
+                GlobalVar.dicMPlcDatas.TryAdd(config.ProductName, cameraConfigs);
 
             }
             ConfigManager<Dictionary<string, Dictionary<string, PlcConfig>>>.SaveConfig(GlobalVar.dicMPlcDatas, GlobalVar.allMPlcDatasPath);
