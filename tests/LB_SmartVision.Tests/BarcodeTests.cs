@@ -7,7 +7,7 @@ using ZXing;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J11: a reader made from a folder of images; a soft trigger in BarcodeReaderForm lists the codes.
+    /// A reader made from a folder of images; a soft trigger in BarcodeReaderForm lists the codes.
     /// </summary>
     public class BarcodeTests
     {

@@ -7,7 +7,7 @@ using System.Reflection;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J10: MotionControlForm's grabs and jog buttons, and MotionControlFormRead's PLC signal table.
+    /// MotionControlForm's grabs and jog buttons, and MotionControlFormRead's PLC signal table.
     /// </summary>
     public class CameraTests
     {

@@ -12,7 +12,7 @@ using LB_VisionProcesses.Communicators.Tcom;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J9: communicators — the console's CRC16 rule send, TCP on loopback, S7 signals, and the
+    /// Communicators — the console's CRC16 rule send, TCP on loopback, S7 signals, and the
     /// main window keeping the list of links.
     /// </summary>
     public class CommunicatorTests

@@ -10,7 +10,7 @@ using LB_VisionProcesses.Processes;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J4/J5: a flow edited through ProcessPage's node editor and run through ProcessRunBll and
+    /// A flow edited through ProcessPage's node editor and run through ProcessRunBll and
     /// ProcessContext; saving and loading it back.
     /// </summary>
     public class FlowTests : IDisposable

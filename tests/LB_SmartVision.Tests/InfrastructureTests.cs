@@ -3,7 +3,7 @@ using LB_SmartVision;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J16: ObservableConcurrentDictionary's rules and PausableHeartbeatAsync.
+    /// ObservableConcurrentDictionary's rules and PausableHeartbeatAsync.
     /// </summary>
     public class InfrastructureTests
     {

@@ -6,7 +6,7 @@ using LB_SmartVisionCommon;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J12: the light controller's frames as a peer on a socat pty pair receives them, and the
+    /// The light controller's frames as a peer on a socat pty pair receives them, and the
     /// settings file's round trip.
     /// </summary>
     public class LEDTests : IDisposable

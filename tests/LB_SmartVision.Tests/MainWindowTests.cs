@@ -10,7 +10,7 @@ using System.Collections.Concurrent;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J2/J3/J6/J7: the main window's flow pages, kept in step with the flows, and the product's
+    /// The main window's flow pages, kept in step with the flows, and the product's
     /// files saved on close and loaded at the next start.
     /// </summary>
     public class MainWindowTests : IDisposable

@@ -6,7 +6,7 @@ using MySql.Data.MySqlClient;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J14: product records in MariaDB and CSV; J15: LB_SqlCommand (on scratch databases) and LB_Collections.
+    /// Product records in MariaDB and CSV; LB_SqlCommand (on scratch databases) and LB_Collections.
     /// </summary>
     public class RecordTests
     {

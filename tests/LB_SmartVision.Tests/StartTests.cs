@@ -4,7 +4,7 @@ using SolmeZaLoginUI;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J1: the login dialog against the users in MariaDB, and the licence check.
+    /// The login dialog against the users in MariaDB, and the licence check.
     /// </summary>
     public class StartTests
     {

@@ -12,7 +12,7 @@ using System.Text;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J8: a trigger message on a communicator runs its flow, retests on failure, answers with the
+    /// A trigger message on a communicator runs its flow, retests on failure, answers with the
     /// pass/fail string, and records the CSV row and the image.
     /// </summary>
     public class TriggerTests : IDisposable

@@ -4,7 +4,7 @@ using LB_SmartVisionCommon;
 namespace LB_SmartVision.Tests
 {
     /// <summary>
-    /// J13: users in MariaDB (user_pt.users, the login's table) through UserManager and the page.
+    /// Users in MariaDB (user_pt.users, the login's table) through UserManager and the page.
     /// </summary>
     public class UserTests
     {
